@@ -293,19 +293,19 @@ public static partial class staticVars{
         autos[6].seteaParametros("TRAILBLAZER XR",6,5,6,6,autosPrefsParams[6, 0],40.0f);
 
         autos[7] = new parametrosAutos();
-        autos[7].seteaParametros("ATTILA AT",5,6,7,6 , autosPrefsParams[6, 0],60.0f);
+        autos[7].seteaParametros("ATTILA AT",5,6,7,6 , autosPrefsParams[7, 0],60.0f);
 
         autos[8] = new parametrosAutos();
-        autos[8].seteaParametros("MANTICORE RT", 3,6,6,8 , autosPrefsParams[6, 0],80.0f);
+        autos[8].seteaParametros("MANTICORE RT", 3,6,6,8 , autosPrefsParams[8, 0],80.0f);
 
         autos[9] = new parametrosAutos();
-        autos[9].seteaParametros("TRAILBLAZER TURBO", 7,4,8,7 , autosPrefsParams[6, 0],100.0f);
+        autos[9].seteaParametros("TRAILBLAZER TURBO", 7,4,8,7 , autosPrefsParams[9, 0],100.0f);
 
         autos[10] = new parametrosAutos();
-        autos[10].seteaParametros("ATTILA TURBO", 6,7,7,8 , autosPrefsParams[6, 0],120.0f);
+        autos[10].seteaParametros("ATTILA TURBO", 6,7,7,8 , autosPrefsParams[10, 0],120.0f);
 
         autos[11] = new parametrosAutos();
-        autos[11].seteaParametros("MANTICORE TURBO", 8,9,9,10 , autosPrefsParams[6, 0],140.0f);
+        autos[11].seteaParametros("MANTICORE TURBO", 8,9,9,10 , autosPrefsParams[11, 0],140.0f);
 
     }
 
