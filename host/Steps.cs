@@ -18,10 +18,10 @@ public static class Steps
 				break;
 			case "press": Engine.Press((KeyCode)Enum.Parse(typeof(KeyCode), rest)); break;
 			case "release": Engine.Release((KeyCode)Enum.Parse(typeof(KeyCode), rest)); break;
-			case "down": Stage().mouse(rest, MouseEvent.MOUSE_DOWN); break;
-			case "up": Stage().mouse(rest, MouseEvent.MOUSE_UP); break;
+			case "down": Clip(rest).mouse(rest, MouseEvent.MOUSE_DOWN); break;
+			case "up": Clip(rest).mouse(rest, MouseEvent.MOUSE_UP); break;
 			case "click":
-				Stage().mouse(rest, MouseEvent.MOUSE_DOWN);
+				Clip(rest).mouse(rest, MouseEvent.MOUSE_DOWN);
 				Stage().mouse(rest, MouseEvent.MOUSE_UP);
 				Stage().mouse(rest, MouseEvent.CLICK);
 				break;
@@ -29,7 +29,10 @@ public static class Steps
 			case "stay": Trigger("OnTriggerStay", rest); break;
 			case "exit": Trigger("OnTriggerExit", rest); break;
 			case "push": GameThrive.Push(rest); break;
-			case "show": Console.WriteLine(Stage().describe()); break;
+			case "show":
+				Console.WriteLine("--- show ---");
+				Console.WriteLine(Stage().describe());
+				break;
 			default: throw new ArgumentException("unknown step " + parts[0]);
 		}
 	}
@@ -39,6 +42,13 @@ public static class Steps
 		var overlay = MovieClipOverlayCameraBehaviour.instance;
 		if (overlay == null) throw new InvalidOperationException("no overlay camera in this scene");
 		return overlay.stage;
+	}
+
+	/// <summary>The stage, once it is known to show a clip at that path.</summary>
+	static pumpkin.display.Stage Clip(string path)
+	{
+		if (Stage().find(path) == null) throw new ArgumentException("no visible clip " + path);
+		return Stage();
 	}
 
 	/// <summary>A trigger message to OBJ's scripts with OTHER's collider.</summary>

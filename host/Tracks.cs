@@ -109,6 +109,7 @@ public static partial class Scenes
 		sensor.AddComponent<coliderDetectaAuto>().carril = 2;
 
 		GameObject trackCamera = Obj("camaraPista");
+		trackCamera.transform.position = new Vector3(0f, 20f, -30f);
 		trackCamera.AddComponent<Camera>();
 		trackCamera.AddComponent<EnableCameraDepthInForward>();
 		trackCamera.AddComponent<CameraLookAt>().target = lookCenter.transform;

@@ -341,6 +341,7 @@ public class UniSwfControlGarage : MonoBehaviour {
 		seteaParametros(indexCar);
 		seteaCash();
 		iniSelector();
+		iniPista();
 	}
 	
 	

@@ -102,4 +102,13 @@ public class EngineScriptTests : Fresh
 		tool.gameObject.SendMessage("OnDrawGizmos");
 		Assert.Equal(3, added.childCount);
 	}
+
+	[Fact]
+	public void WeaPlacesItsButtonFiftyPixelsFromTheTopRightCorner()
+	{
+		wea button = Add<wea>("wea");
+		Frames(1);
+		UIButton chosen = (UIButton)typeof(wea).GetField("chosenColor", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(button);
+		Assert.Equal(new Vector3(Screen.width - 50f, -50f, 0f), chosen.position);
+	}
 }

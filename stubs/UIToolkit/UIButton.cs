@@ -4,10 +4,7 @@
 // position is the button's top-left corner as (x, -y, 0), x to the right, y going down as the
 // negative position.y (UIToolkit's convention); touchFrame and hitTest use the same corner with
 // y going down as a positive number (a touch at the top-left corner is (0, 0)).
-// The size is read from the image file's header when the art ships (Resources/<file>, PNG);
-// without art the button is a blank placeholder of size 0 x 0.
-using System;
-using System.IO;
+// No art ships: the button is a blank placeholder of size 0 x 0.
 using UnityEngine;
 
 public class UIButton : IPositionable, ITouchable
@@ -17,8 +14,7 @@ public class UIButton : IPositionable, ITouchable
 
 	public static UIButton create(string filename, string highlightedFilename)
 	{
-		Vector2 size = imageSize(filename);
-		return new UIButton { width = size.x, height = size.y };
+		return new UIButton();
 	}
 
 	public float width { get; private set; }
@@ -65,17 +61,4 @@ public class UIButton : IPositionable, ITouchable
 	}
 
 	public void onTouchEnded(Touch touch, Vector2 touchPos, bool touchWasInsideTouchFrame) { highlighted = false; }
-
-	// Width and height of a PNG (big-endian at bytes 16..23 of its header); 0 x 0 without the file.
-	static Vector2 imageSize(string filename)
-	{
-		string path = Path.Combine(AppContext.BaseDirectory, "Resources", filename);
-		if (!File.Exists(path)) return Vector2.zero;
-		var header = new byte[24];
-		using (var stream = File.OpenRead(path))
-			if (stream.Read(header, 0, 24) < 24 || header[1] != 'P' || header[2] != 'N' || header[3] != 'G') return Vector2.zero;
-		return new Vector2(bigEndian(header, 16), bigEndian(header, 20));
-	}
-
-	static int bigEndian(byte[] b, int at) { return b[at] << 24 | b[at + 1] << 16 | b[at + 2] << 8 | b[at + 3]; }
 }

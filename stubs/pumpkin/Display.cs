@@ -73,7 +73,7 @@ namespace pumpkin.display
 	public class MovieClip : Sprite
 	{
 		int frame = 1;
-		internal int frames = 1;
+		int frames = 1;
 		internal readonly Dictionary<string, int> labels = new Dictionary<string, int>();
 		readonly Dictionary<int, EventDispatcher.EventCallback> scripts = new Dictionary<int, EventDispatcher.EventCallback>();
 		internal readonly Sprite blank = new Sprite();
