@@ -10,7 +10,11 @@ public static partial class Scenes
 	static void RegisterTracks()
 	{
 		for (int i = 1; i <= 12; i++) Engine.RegisterScene("pista0" + i, Track);
-		for (int i = 1; i <= 12; i++) Engine.RegisterPrefab("cars/CAR " + i, Car);
+		for (int i = 1; i <= 12; i++)
+		{
+			string name = "CAR " + i;
+			Engine.RegisterPrefab("cars/" + name, () => Car(name));
+		}
 	}
 
 	static Collider Tagged(string name, string tag, GameObject parent = null)
@@ -120,12 +124,15 @@ public static partial class Scenes
 		return Obj(name, parent).AddComponent<T>();
 	}
 
-	static GameObject Car()
+	static GameObject Car(string name)
 	{
-		GameObject root = new GameObject("CAR");
+		GameObject root = new GameObject(name);
 		root.AddComponent<Rigidbody>();
 		CarControl car = root.AddComponent<CarControl>();
 		car.maxVel = 75f;
+		car.acelerationMin = 0.15f;
+		car.acelerationMid = 0.1f;
+		car.acelerationMax = 0.05f;
 		car.car = Obj("car", root);
 		car.car.transform.localRotation = Quaternion.Euler(0f, 90f, 0f);
 		car.carroseria = Obj("carroseria", car.car);
@@ -165,6 +172,13 @@ public static partial class Scenes
 		car.pRuedaRight = Part<TrailRenderer>("trailRight", car.carroseria);
 		car.pRuedaFLeft = Part<TrailRenderer>("trailFLeft", car.carroseria);
 		car.pRuedaFRight = Part<TrailRenderer>("trailFRight", car.carroseria);
+
+		// Smoke, trails, speed and crash particles start off; the car turns them on.
+		foreach (ParticleSystem particles in new[] { car.pLeft, car.pRight, car.pFLeft, car.pFRight, car.particulasVelocidad,
+			car.particulasChoqueL, car.particulasChoqueR, car.nucleoChoqueL, car.nucleoChoqueR })
+			particles.enableEmission = false;
+		foreach (TrailRenderer trail in new[] { car.pRuedaLeft, car.pRuedaRight, car.pRuedaFLeft, car.pRuedaFRight })
+			trail.enabled = false;
 
 		GameObject sounds = Obj("CarSounds", root);
 		CarSoundManager soundManager = sounds.AddComponent<CarSoundManager>();

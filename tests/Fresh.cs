@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -16,6 +17,33 @@ public abstract class Fresh : IDisposable
 		Engine.dataPath = Path.Combine(Path.GetTempPath(), "racing-tests-" + Guid.NewGuid().ToString("N"));
 		Directory.CreateDirectory(Engine.dataPath);
 		Engine.log = log.Add;
+	}
+
+	/// <summary>The game's static fields as they stand before any game code has run.</summary>
+	static readonly List<(FieldInfo field, object value)> initial = Snapshot();
+
+	static List<(FieldInfo, object)> Snapshot()
+	{
+		List<(FieldInfo, object)> values = new List<(FieldInfo, object)>();
+		foreach (Type type in typeof(staticVars).Assembly.GetTypes())
+		{
+			if (type.IsGenericTypeDefinition) continue;
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+			foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+				if (!field.IsLiteral && !field.IsInitOnly) values.Add((field, Copy(field.GetValue(null))));
+		}
+		return values;
+	}
+
+	static object Copy(object value)
+	{
+		return value is Array array ? array.Clone() : value;
+	}
+
+	/// <summary>The game's static state as a new process has it.</summary>
+	protected static void ResetGame()
+	{
+		foreach ((FieldInfo field, object value) in initial) field.SetValue(null, Copy(value));
 	}
 
 	protected static void Frames(int n)

@@ -25,6 +25,7 @@ public static class FacebookAndroid
 		Engine.Later(() =>
 		{
 			sessionOpen = true;
+			Debug.Log("Facebook: session opened");
 			FacebookManager.raiseSessionOpened();
 		});
 	}
