@@ -98,14 +98,16 @@ public static partial class Scenes
 		Tagged("bordeDer", "bordeDer");
 		Tagged("bordeIzq", "bordeIzq");
 
+		// The tunnel's lights, switched on at its entrance and off at its exit.
+		GameObject tunnel = Obj("tunel");
+		Light[] luces = { Part<Light>("tunelLuz1", tunnel), Part<Light>("tunelLuz2", tunnel) };
 		foreach (string end in new[] { "tunelEntrada", "tunelSalida" })
 		{
-			GameObject tunnel = Obj(end);
-			tunnel.AddComponent<Collider>();
-			controlaTunel lights = tunnel.AddComponent<controlaTunel>();
+			GameObject trigger = Obj(end, tunnel);
+			trigger.AddComponent<Collider>();
+			controlaTunel lights = trigger.AddComponent<controlaTunel>();
 			lights.encender = end == "tunelEntrada";
-			lights.luces = new Light[2];
-			for (int i = 0; i < 2; i++) lights.luces[i] = Obj(end + "Luz" + (i + 1), tunnel).AddComponent<Light>();
+			lights.luces = luces;
 		}
 
 		GameObject sensor = Obj("sensorCarril2");

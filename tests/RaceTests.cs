@@ -99,4 +99,168 @@ public class RaceTests : Race
 		Assert.False(Car.pRuedaLeft.enabled);
 		NoErrors();
 	}
+
+	static string Line(string start)
+	{
+		return Shown().FirstOrDefault(l => l.StartsWith(start));
+	}
+
+	static void AssertSpeedShown(float factor)
+	{
+		int shown = Mathf.CeilToInt(staticVars.velocidadAuto * staticVars.velRealMax / staticVars.velMax * factor);
+		Assert.Equal("speedt \"" + shown.ToString("000") + "\"", Line("speedt"));
+		Assert.StartsWith("velMC2 " + Mathf.FloorToInt(14f / Car.maxVel * staticVars.velocidadAuto + 1f) + "/15", Line("velMC2"));
+	}
+
+	[Fact]
+	public void HudShowsSpeedTimeProgressPositionLapAndScoreAndPausesByPButtonOrBackKey()
+	{
+		PlayerPrefs.SetString("tipoVel", "mp/h");
+		Start();
+		Assert.Equal("tipot \"mp/h\"", Line("tipot"));
+		Assert.Equal("positiont \"9th\"", Line("positiont"));
+		Assert.Equal("scoret \"00000000\"", Line("scoret"));
+		Assert.Equal("areat \"1\"", Line("areat"));
+		SpeedUp(40f);
+		Do("frames 130", "press P", "frames 2");
+		Assert.Equal(0f, Time.timeScale);
+		Assert.True(staticVars.enOptions);
+		Assert.Equal("titulo 2/2", Line("titulo"));
+		AssertSpeedShown(0.6213712f);
+		Assert.Equal("totaltiempot \"00'0" + (int)staticVars.tiempoTotalPista + "\"", Line("totaltiempot"));
+		Assert.True(staticVars.tiempoTotalPista >= 2f);
+		float marker = MovieClipOverlayCameraBehaviour.instance.stage.find("autoMC/auto").x;
+		Assert.True(marker > 0f && marker <= 280f * staticVars.porcentajeActual);
+
+		Do("click botLeft/speedb", "release P", "click topRight/closeb", "frames 2");
+		Assert.Equal(1f, Time.timeScale);
+		Assert.Null(Line("speedb"));
+		AssertSpeedShown(1f);
+		Assert.Equal("tipot \"km/h\"", Line("tipot"));
+
+		Do("down topLeft/pauseb", "frames 1");
+		Assert.Equal(0f, Time.timeScale);
+		Do("click topRight/closeb", "frames 1", "press Escape", "frames 1");
+		Assert.Equal(0f, Time.timeScale);
+		Assert.NotNull(Line("speedb"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void OptionsInARaceRestartTheTrackOrGoBackToTheMenu()
+	{
+		Start(2);
+		Do("press P", "frames 1", "release P", "click botLeft/restartb", "frames 2");
+		Assert.Equal("pista02", Application.loadedLevelName);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.NotNull(Line("McReady"));
+		Do("press P", "frames 1", "click botLeft/backb", "frames 5");
+		Assert.Equal("menu", Application.loadedLevelName);
+		Assert.NotNull(Line("playb"));
+		Assert.Null(Line("namet"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void BordersBarriersRearBlockLimitMarkerAndConesSlowOrSteerTheCar()
+	{
+		Start();
+		SpeedUp(10f);
+		float speed = staticVars.velocidadAuto;
+		Do("enter coliderBordeDer bordeDer", "frames 1");
+		Assert.Equal(1, staticVars.tipoChoque);
+		Assert.InRange(staticVars.velocidadAuto, speed * 0.9f, (speed + Car.acelerationMin) * 0.9f);
+		Do("exit coliderBordeDer bordeDer", "frames 1");
+		Assert.True(Steps.Find("crashSound").GetComponent<AudioSource>().isPlaying);
+		Assert.True(Car.particulasChoqueR.enableEmission);
+		Assert.True(Car.cameraAmbiente.GetComponent<ShakeCamera>().Shaking);
+		Do("frames 60");
+		Assert.False(Car.particulasChoqueR.enableEmission, "the knock-back ends");
+
+		SpeedUp(61f);
+		speed = staticVars.velocidadAuto;
+		Do("enter coliderBordeIzq bordeIzq", "frames 1", "exit coliderBordeIzq bordeIzq");
+		Assert.Equal(4, staticVars.tipoChoque);
+		Assert.Equal("izq", staticVars.lado);
+		Assert.InRange(staticVars.velocidadAuto, speed * 0.65f, (speed + Car.acelerationMin) * 0.65f);
+		Do("frames 60");
+
+		speed = staticVars.velocidadAuto;
+		Do("enter coliderBordeIzq barreraHit1", "frames 2");
+		Assert.Equal(7, staticVars.tipoChoque);
+		Assert.True(staticVars.velocidadAuto < speed * 0.15f);
+		Assert.False(Get<MeshRenderer>("barreraHit1").enabled);
+		Assert.True(Get<Animation>("barreraAnim1").isPlaying);
+		Assert.Equal(-99, Get<colisionBarreras>("barrera1").carril);
+		Do("frames 40");
+		Assert.Equal(-1, staticVars.tipoChoque);
+		SpeedUp(30f);
+		speed = staticVars.velocidadAuto;
+		Do("enter coliderBordeDer barreraHit2", "frames 1");
+		Assert.InRange(staticVars.velocidadAuto, speed * 0.6f, (speed + Car.acelerationMin) * 0.6f);
+		Do("frames 30");
+
+		Do("enter coliderTraseroDer limite");
+		Assert.Equal(1, staticVars.sinGiro);
+		float yaw = Car.transform.eulerAngles.y;
+		Do("press RightArrow", "frames 20");
+		Assert.True(Turned(yaw, Car.transform.eulerAngles.y) <= 0f, "the right turn is blocked");
+		yaw = Car.transform.eulerAngles.y;
+		Do("exit coliderTraseroDer limite", "frames 20", "release RightArrow");
+		Assert.Equal(0, staticVars.sinGiro);
+		Assert.True(Turned(yaw, Car.transform.eulerAngles.y) > 0f, "then it turns");
+
+		Do("enter coliderLimiteBot limite", "frames 1");
+		float progress = staticVars.porcentajeActual;
+		Do("frames 20");
+		Assert.Equal(progress, staticVars.porcentajeActual);
+		Do("exit coliderLimiteBot limite", "frames 20");
+		Assert.True(staticVars.porcentajeActual > progress);
+
+		Do("enter coliderLimiteBot cono1");
+		Assert.True(Get<AudioSource>("choqueCono").isPlaying);
+		NoErrors();
+	}
+
+	[Fact]
+	public void RivalsAnswerCrashesFromEachSideAndLaneSensorsAndTunnelsSeeTheCars()
+	{
+		Start();
+		siguePath rival = Get<siguePath>("auto1"), other = Get<siguePath>("auto2");
+		float start = staticVars.porcentajeAutos[0];
+		Do("frames 60");
+		Assert.True(staticVars.porcentajeAutos[0] > start, "the rivals drive once the race is on");
+		Assert.True(rival.rival);
+
+		Do("enter auto1/izq carTop", "frames 1");
+		Assert.Equal("espDer", staticVars.lado);
+		Assert.Equal(1, staticVars.tipoChoque);
+		Assert.Equal(rival.transform.rotation, Car.transform.rotation);
+		Do("exit auto1/izq carTop", "frames 1");
+		Assert.Equal("der", staticVars.lado);
+		Assert.Equal(0, staticVars.enChoqueAuto);
+		Do("frames 30", "enter auto1/der carTop", "frames 1", "exit auto1/der carTop");
+		Assert.Equal("izq", staticVars.lado);
+
+		SpeedUp(57f);
+		Do("frames 30", "enter auto2/bot carTop", "frames 1", "exit auto2/bot carTop");
+		Assert.Equal(4, staticVars.tipoChoque);
+		Assert.True(other.getMuerte());
+		Assert.False(rival.getMuerte(), string.Join("\n", log.Where(l => l.Contains("chocado"))));
+
+		coliderDetectaAuto sensor = Get<coliderDetectaAuto>("sensorCarril2");
+		Do("enter sensorCarril2 auto2");
+		Assert.False(sensor.libre);
+		Do("exit sensorCarril2 auto2");
+		Assert.True(sensor.libre);
+		Light light = Get<Light>("tunelLuz1");
+		light.enabled = false;
+		Do("enter tunelEntrada carTop");
+		Assert.False(light.enabled);
+		Do("enter tunelEntrada carBot");
+		Assert.True(light.enabled);
+		Do("enter tunelSalida carBot");
+		Assert.False(light.enabled);
+		NoErrors();
+	}
 }
