@@ -263,4 +263,113 @@ public class RaceTests : Race
 		Assert.False(light.enabled);
 		NoErrors();
 	}
+
+	[Fact]
+	public void OvertakingScoresShowsTheBannerAndPositionAndPassingBackLosesThePlace()
+	{
+		Start();
+		Do("enter auto1/mata carTop", "frames 1");
+		Assert.Equal("scoret \"00037127\"", Line("scoret"));
+		Assert.Equal("positiont \"8th\"", Line("positiont"));
+		Assert.EndsWith("[ini]", Line("mc_pass1"));
+		for (int i = 2; i <= 7; i++) Do("enter auto" + i + "/mata carTop");
+		Assert.Equal("positiont \"2nd\"", Line("positiont"));
+		Do("enter auto8/mata carTop");
+		Assert.Equal("positiont \"1st\"", Line("positiont"));
+		Assert.Equal("scoret \"00297016\"", Line("scoret"));
+		Do("enter auto8/mata carTop");
+		Assert.Equal("positiont \"2nd\"", Line("positiont"));
+		Do("enter auto7/mata carTop");
+		Assert.Equal("positiont \"3rd\"", Line("positiont"));
+		Assert.Equal("scoret \"00297016\"", Line("scoret"));
+		Do("frames 60");
+		Assert.Equal("mc_pass1 1/40", Line("mc_pass1"));
+		NoErrors();
+	}
+
+	[Fact]
+	public void CheckpointMovesTheTimeLimitOutAndStopsNewCars()
+	{
+		Start();
+		Assert.NotNull(Line("timet"));
+		Do("enter checkpoint carBot");
+		Assert.False(staticVars.noMasAutos);
+		Do("enter checkpoint carTop", "frames 1");
+		Assert.True(staticVars.noMasAutos);
+		Assert.Null(Line("timet"));
+		Do("frames 70");
+		Assert.Equal("totaltiempot \"00'01\"", Line("totaltiempot"));
+		NoErrors();
+	}
+
+	/// <summary>Crosses the line four times (the start and three laps) and waits for the stars.</summary>
+	void Finish()
+	{
+		for (int lap = 1; lap <= 3; lap++)
+		{
+			Do("enter META-Goal carTop", "frames 5");
+			Assert.Equal("lapt \"" + lap + "/3\"", Line("lapt"));
+		}
+		Do("enter META-Goal carTop", "frames 1");
+		Assert.True(Get<Camera>("camaraEnd").enabled);
+		Assert.False(Get<Camera>("Camara Car").enabled);
+		for (int i = 0; i < 2000 && Car.enabled; i++) Engine.Frame();
+		Assert.False(Car.enabled, "the car brakes to a stop");
+		Assert.Equal(0f, Car.velActual);
+		Do("frames 120");
+	}
+
+	[Fact]
+	public void FinishingShowsTheGoalScreenWithStarsByPositionKeepsTheBestAndCapsCoins()
+	{
+		PlayerPrefs.SetInt("coins", 997);
+		Start();
+		for (int i = 1; i <= 3; i++) Do("enter auto" + i + "/mata carTop");
+		Finish();
+		Assert.Equal("texto \"FINISH!\"", Line("texto \"F"));
+		Assert.Equal("texto \"00111381\"", Line("texto \"0"));
+		Assert.Equal("mc 49/60", Line("mc "));
+		Assert.Equal("stars 21/51 [finStars2]", Line("stars "));
+		Assert.Equal(111381, PlayerPrefs.GetInt("score_track0"));
+		Assert.Equal(2, PlayerPrefs.GetInt("stars_track0"));
+		Assert.Equal(999, PlayerPrefs.GetInt("coins"));
+
+		Do("click retryMC", "frames 30");
+		Assert.Equal("pista01", Application.loadedLevelName);
+		for (int i = 0; i < 1000 && staticVars.persecucionFlag < staticVars.conduccionVal; i++) Engine.Frame();
+		Assert.Equal("positiont \"9th\"", Line("positiont"));
+		Finish();
+		Assert.Equal("stars 11/51 [finStars1]", Line("stars "));
+		Assert.Equal(111381, PlayerPrefs.GetInt("score_track0"));
+		Assert.Equal(2, PlayerPrefs.GetInt("stars_track0"));
+		Assert.Equal(999, PlayerPrefs.GetInt("coins"));
+
+		Do("click continueMC", "frames 30");
+		Assert.Equal("menu", Application.loadedLevelName);
+		Assert.Equal("namet \"TRAILBLAZER\"", Line("namet"));
+		Assert.Equal("puntost \"999\"", Line("puntost"));
+		Assert.Equal("track2", Get<UniSwfControlGarage>("camara2DMenu").materialSelector.mainTexture.name);
+		NoErrors();
+	}
+
+	[Fact]
+	public void GoalScreenSharesOnFacebookAfterALoginAndOnTwitterWithTheScoreAndStars()
+	{
+		Start();
+		Do("enter auto1/mata carTop");
+		Finish();
+		Do("click msg/faceb", "frames 3");
+		int login = log.IndexOf("Facebook: session opened");
+		int share = log.FindIndex(l => l.StartsWith("Facebook share:"));
+		Assert.True(login >= 0 && share > login, "login first, then the share");
+		Assert.Contains("with 00037127 points and got 1 stars", log[share]);
+		Do("click msg/faceb", "frames 3");
+		Assert.Equal(2, log.Count(l => l.StartsWith("Facebook share:")));
+		Assert.Equal(1, log.Count(l => l == "Facebook: session opened"));
+		Do("click msg/twb", "frames 3");
+		int tweet = log.FindIndex(l => l.StartsWith("Twitter status:"));
+		Assert.True(tweet > log.IndexOf("-UNITY LOGUEADO EN TWITTEER!!"));
+		Assert.Contains("just got 00037127 points and 1 stars", log[tweet]);
+		NoErrors();
+	}
 }
