@@ -372,4 +372,17 @@ public class RaceTests : Race
 		Assert.Contains("just got 00037127 points and 1 stars", log[tweet]);
 		NoErrors();
 	}
+
+	[Fact]
+	public void APaidPurchaseRemovesAdvertising()
+	{
+		Engine.LoadScene("loader");
+		Do("frames 2", "click botLeft/shopb", "frames 2");
+		GoogleIAB.answerPaidForTests(true);
+		Do("click buy2", "frames 3");
+		Assert.Contains("-UNITY - RESPUESTA BUENAAA!!!!", log);
+		Assert.Equal(1, PlayerPrefs.GetInt("DISABLEADS"));
+		Assert.Equal("buy2 2/3", Line("buy2"));
+		NoErrors();
+	}
 }

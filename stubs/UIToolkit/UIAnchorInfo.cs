@@ -1,9 +1,5 @@
-// Stand-in for UIToolkit's UIAnchorInfo: where an IPositionable is anchored on the screen - the
-// corner it is measured from and the offsets from it, in pixels or shares of the screen (the
-// project's UIPrecision).
+// Stand-in for UIToolkit's UIAnchorInfo: the project's IPositionable only names the type, and
+// nothing reads or sets its contents, so it has no members.
 public struct UIAnchorInfo
 {
-	public bool fromRight, fromTop;
-	public float offsetX, offsetY;
-	public UIPrecision precision;
 }
