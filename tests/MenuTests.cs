@@ -126,7 +126,7 @@ public class MenuTests
 			host.Save(("score_track0", 52430), ("stars_track0", 3));
 			string output = host.Run(Steps(Garage, new[] {
 				"click botRight/playb", "frames 2", "show", "click closeb", "frames 2", "show",
-				"click botRight/playb", "frames 2", "click panelb3", "frames 5", "click panelb2", "frames 5" }));
+				"click botRight/playb", "frames 2", "click panelb3", "frames 5", "click panelb2", "frames 1", "show", "frames 5" }));
 			string[] select = Host.Shown(output, 0);
 			Assert.Contains("hiscore1 \"00052430\"", select);
 			Assert.Contains("star1 4/7 [3star]", select);
@@ -137,6 +137,7 @@ public class MenuTests
 			Assert.DoesNotContain("closeb 1/1", Host.Shown(output, 1));
 			Assert.Contains("namet \"TRAILBLAZER\"", Host.Shown(output, 1));
 			Assert.DoesNotContain("click al level 3", output);
+			Assert.Contains("loading 1/1", Host.Shown(output, 2));
 			Assert.Contains("click al level 2", output);
 			Assert.Contains("cuanto paso por aqui 2", output);
 			var prefs = host.Prefs();

@@ -46,6 +46,11 @@ public abstract class Race : Fresh
 	protected void Start(int track = 1)
 	{
 		Open(track);
+		WaitForControl();
+	}
+
+	protected static void WaitForControl()
+	{
 		for (int i = 0; i < 1000 && staticVars.persecucionFlag < staticVars.conduccionVal; i++) Engine.Frame();
 		Assert.Equal(staticVars.conduccionVal, staticVars.persecucionFlag);
 	}

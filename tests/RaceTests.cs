@@ -336,7 +336,7 @@ public class RaceTests : Race
 
 		Do("click retryMC", "frames 30");
 		Assert.Equal("pista01", Application.loadedLevelName);
-		for (int i = 0; i < 1000 && staticVars.persecucionFlag < staticVars.conduccionVal; i++) Engine.Frame();
+		WaitForControl();
 		Assert.Equal("positiont \"9th\"", Line("positiont"));
 		Finish();
 		Assert.Equal("stars 11/51 [finStars1]", Line("stars "));
