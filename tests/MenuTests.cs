@@ -172,7 +172,7 @@ public class MenuTests
 			string output = host.Run("frames 2", "click botLeft/optionsb", "frames 1",
 				"click botLeft/speedb", "click botLeft/controlb", "click botLeft/muteb", "show",
 				"click botRight/tutob", "frames 1", "show", "click derb", "click derb", "show", "click izqb", "show",
-				"click moreb", "click closeb", "click topRight/closeb", "frames 1", "show");
+				"click moreb", "click closeb", "click botRight/moreb", "click topRight/closeb", "frames 1", "show");
 			string[] set = Host.Shown(output, 0);
 			Assert.Contains("speedb 1/2", set);
 			Assert.Contains("controlb 2/2", set);
@@ -180,7 +180,7 @@ public class MenuTests
 			Assert.Contains("mc_tutorial 1/3", Host.Shown(output, 1));
 			Assert.Contains("mc_tutorial 2/3", Host.Shown(output, 2));
 			Assert.Contains("mc_tutorial 1/3", Host.Shown(output, 3));
-			Assert.Contains("OpenURL: https://play.google.com/store/apps/developer?id=Welronor+Media", output);
+			Assert.Equal(2, output.Split("OpenURL: https://play.google.com/store/apps/developer?id=Welronor+Media").Length - 1);
 			string[] closed = Host.Shown(output, 4);
 			Assert.DoesNotContain("speedb 1/2", closed);
 			Assert.DoesNotContain("mc_tutorial 1/3", closed);
