@@ -36,7 +36,7 @@ public class EngineScriptTests : Fresh
 		Camera plain = Add<Camera>("plain");
 		plain.gameObject.AddComponent<EnableCameraDepthInForward>();
 		Camera withNormals = Add<Camera>("normals");
-		withNormals.depthTextureMode = (DepthTextureMode)2;
+		withNormals.depthTextureMode = (DepthTextureMode)2; // the engine's DepthNormals
 		withNormals.gameObject.AddComponent<EnableCameraDepthInForward>();
 		Frames(1);
 		Assert.Equal(DepthTextureMode.Depth, plain.depthTextureMode);

@@ -330,9 +330,13 @@ public class RaceTests : Race
 		Assert.Equal("texto \"00111381\"", Line("texto \"0"));
 		Assert.Equal("mc 49/60", Line("mc "));
 		Assert.Equal("stars 21/51 [finStars2]", Line("stars "));
-		Assert.Equal(111381, PlayerPrefs.GetInt("score_track0"));
-		Assert.Equal(2, PlayerPrefs.GetInt("stars_track0"));
-		Assert.Equal(999, PlayerPrefs.GetInt("coins"));
+		void AssertSaved()
+		{
+			Assert.Equal(111381, PlayerPrefs.GetInt("score_track0"));
+			Assert.Equal(2, PlayerPrefs.GetInt("stars_track0"));
+			Assert.Equal(999, PlayerPrefs.GetInt("coins"));
+		}
+		AssertSaved();
 
 		Do("click retryMC", "frames 30");
 		Assert.Equal("pista01", Application.loadedLevelName);
@@ -340,9 +344,7 @@ public class RaceTests : Race
 		Assert.Equal("positiont \"9th\"", Line("positiont"));
 		Finish();
 		Assert.Equal("stars 11/51 [finStars1]", Line("stars "));
-		Assert.Equal(111381, PlayerPrefs.GetInt("score_track0"));
-		Assert.Equal(2, PlayerPrefs.GetInt("stars_track0"));
-		Assert.Equal(999, PlayerPrefs.GetInt("coins"));
+		AssertSaved();
 
 		Do("click continueMC", "frames 30");
 		Assert.Equal("menu", Application.loadedLevelName);

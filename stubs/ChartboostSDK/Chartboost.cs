@@ -18,7 +18,7 @@ namespace ChartboostSDK
 
 	public static class Chartboost
 	{
-		public const int RewardPerVideo = 1;
+		const int RewardPerVideo = 1;
 
 		public static event Action<CBLocation> didDisplayRewardedVideo;
 		public static event Action<CBLocation, int> didCompleteRewardedVideo;

@@ -1,7 +1,7 @@
 // Stand-in for GoKit's tweens: GoTweenConfig (position, setEaseType, setDelay), AbstractGoTween
-// (timing, state and the completion handler) and GoTween (moves a Transform's position from where
+// (timing and the completion handler) and GoTween (moves a Transform's position from where
 // it is when the tween starts, after its delay, to the end value with the ease). A config with no
-// property makes a tween that only waits. GoTweenState is the project's own enum.
+// property makes a tween that only waits.
 using System;
 using UnityEngine;
 
@@ -30,13 +30,10 @@ public abstract class AbstractGoTween
 	bool started;
 	Action<AbstractGoTween> onComplete;
 
-	public GoTweenState state { get; private set; }
-
 	protected AbstractGoTween(float duration, float delay)
 	{
 		this.duration = duration;
 		this.delay = delay;
-		state = GoTweenState.Running;
 	}
 
 	public void setOnCompleteHandler(Action<AbstractGoTween> handler) { onComplete = handler; }
@@ -48,14 +45,13 @@ public abstract class AbstractGoTween
 	// Moves the tween on by dt seconds; true once it is over (completed or its target destroyed).
 	internal bool advance(float dt)
 	{
-		if (targetGone) { state = GoTweenState.Destroyed; return true; }
+		if (targetGone) return true;
 		elapsed += dt;
 		if (elapsed < delay) return false;
 		if (!started) { started = true; begin(); }
 		float share = duration > 0f ? (float)Math.Min(1.0, (elapsed - delay) / duration) : 1f;
 		apply(share);
 		if (share < 1f) return false;
-		state = GoTweenState.Complete;
 		onComplete?.Invoke(this);
 		return true;
 	}

@@ -7,7 +7,7 @@ using UnityEngine;
 
 public static class GoogleIAB
 {
-	public const int BillingUnavailable = 3;
+	const int BillingUnavailable = 3;
 	static bool answerPaid;
 
 	public static void init(string publicKey)

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): the built-in components and assets the scripts use, as plain state holders (nothing is drawn, played or simulated).
 namespace UnityEngine
 {
-    public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2 }
+    public enum DepthTextureMode { None = 0, Depth = 1 }
 
     public class Camera : Behaviour
     {
@@ -62,19 +62,14 @@ namespace UnityEngine
         None = 0
     }
 
-    // No physics: it keeps what it is given; forces are only remembered.
+    // No physics: it keeps what it is given; forces move nothing.
     public class Rigidbody : Component
     {
         public Vector3 centerOfMass { get; set; }
         public RigidbodyConstraints constraints { get; set; }
-        public Vector3 lastForce { get; private set; }
 
-        public void AddForce(Vector3 force) { lastForce = force; }
-        public void AddForce(float x, float y, float z) { lastForce = new Vector3(x, y, z); }
-        public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius)
-        {
-            lastForce = (transform.position - explosionPosition).normalized * explosionForce;
-        }
+        public void AddForce(float x, float y, float z) { }
+        public void AddExplosionForce(float explosionForce, Vector3 explosionPosition, float explosionRadius) { }
     }
 
     public class Collider : Component

@@ -40,9 +40,7 @@ namespace UnityEngine
                 if (f.Length != 3) continue;
                 string key = Unescape(f[1]), raw = Unescape(f[2]);
                 int i;
-                float x;
                 if (f[0] == "int" && int.TryParse(raw, NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) values[key] = i;
-                else if (f[0] == "float" && float.TryParse(raw, NumberStyles.Float, CultureInfo.InvariantCulture, out x)) values[key] = x;
                 else if (f[0] == "string") values[key] = raw;
             }
         }
@@ -54,9 +52,8 @@ namespace UnityEngine
             var sb = new StringBuilder();
             foreach (KeyValuePair<string, object> kv in Values)
             {
-                string type = kv.Value is int ? "int" : kv.Value is float ? "float" : "string";
-                string raw = kv.Value is float ? ((float)kv.Value).ToString("R", CultureInfo.InvariantCulture)
-                    : kv.Value is int ? ((int)kv.Value).ToString(CultureInfo.InvariantCulture) : (string)kv.Value;
+                string type = kv.Value is int ? "int" : "string";
+                string raw = kv.Value is int ? ((int)kv.Value).ToString(CultureInfo.InvariantCulture) : (string)kv.Value;
                 sb.Append(type).Append('\t').Append(Escape(kv.Key)).Append('\t').Append(Escape(raw)).Append('\n');
             }
             Directory.CreateDirectory(Engine.dataPath);
@@ -80,19 +77,12 @@ namespace UnityEngine
         static void Set(string key, object value) { Values[key] = value; Save(); }
 
         public static void SetInt(string key, int value) { Set(key, value); }
-        public static void SetFloat(string key, float value) { Set(key, value); }
         public static void SetString(string key, string value) { Set(key, value ?? ""); }
 
         public static int GetInt(string key, int defaultValue = 0)
         {
             object v;
             return Values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue;
-        }
-
-        public static float GetFloat(string key, float defaultValue = 0f)
-        {
-            object v;
-            return Values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue;
         }
 
         public static string GetString(string key, string defaultValue = "")
@@ -102,7 +92,5 @@ namespace UnityEngine
         }
 
         public static bool HasKey(string key) { return Values.ContainsKey(key); }
-        public static void DeleteKey(string key) { if (Values.Remove(key)) Save(); }
-        public static void DeleteAll() { Values.Clear(); Save(); }
     }
 }

@@ -1,10 +1,9 @@
 // Stand-in for the Unity engine (UnityEngine): Transform (hierarchy, local and world position and rotation, Translate, Rotate, LookAt). Scale is not kept.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         Vector3 localPos;
         Quaternion localRot = Quaternion.identity;
@@ -66,7 +65,6 @@ namespace UnityEngine
 
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
-        public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
         // A direct child by name, or a path "a/b" down through direct children.
         public Transform Find(string name)
@@ -103,8 +101,5 @@ namespace UnityEngine
             if (dir.sqrMagnitude < 1e-12f) return;
             rotation = Quaternion.LookRotation(dir, Vector3.up);
         }
-
-        public Vector3 TransformPoint(Vector3 p) { return rotation * p + position; }
-        public Vector3 InverseTransformPoint(Vector3 p) { return Quaternion.Inverse(rotation) * (p - position); }
     }
 }

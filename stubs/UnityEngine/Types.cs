@@ -12,13 +12,9 @@ namespace UnityEngine
         public bool Contains(Vector2 point) { return point.x >= x && point.x < x + width && point.y >= y && point.y < y + height; }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-
+    // Only named in the project's ITouchable; nothing reads it.
     public struct Touch
     {
-        public int fingerId;
-        public Vector2 position;
-        public TouchPhase phase;
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]

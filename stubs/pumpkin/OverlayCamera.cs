@@ -34,7 +34,7 @@ namespace pumpkin.MovieClipCameraBehaviour
 		/// <summary>Each engine frame while enabled: every playing clip on the stage moves one frame.</summary>
 		public void Update()
 		{
-			if (enabled) stage.advance();
+			stage.advance();
 		}
 	}
 }

@@ -33,16 +33,13 @@ namespace pumpkin.swf
 
 		static JsonObject load(string file)
 		{
-			lock (files)
+			if (!files.TryGetValue(file, out JsonObject doc))
 			{
-				if (!files.TryGetValue(file, out JsonObject doc))
-				{
-					string path = Path.Combine(AppContext.BaseDirectory, "Resources", file + ".json");
-					if (!File.Exists(path)) throw new FileNotFoundException("pumpkin: no clip description " + path, path);
-					files[file] = doc = JsonNode.Parse(File.ReadAllText(path)).AsObject();
-				}
-				return doc;
+				string path = Path.Combine(AppContext.BaseDirectory, "Resources", file + ".json");
+				if (!File.Exists(path)) throw new FileNotFoundException("pumpkin: no clip description " + path, path);
+				files[file] = doc = JsonNode.Parse(File.ReadAllText(path)).AsObject();
 			}
+			return doc;
 		}
 
 		static void fill(MovieClip clip, JsonObject node)
