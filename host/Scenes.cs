@@ -52,7 +52,7 @@ public static partial class Scenes
 		cam.AddComponent<Camera>();
 		cam.AddComponent<MovieClipOverlayCameraBehaviour>();
 		cam.AddComponent<AudioListener>();
-		AudioSource music = cam.AddComponent<AudioSource>();
+		AudioSource music = Sound("mainMenu");
 		AudioSource click = Sound("botonClick");
 		UniSwfControlMenu menu = cam.AddComponent<UniSwfControlMenu>();
 		menu.musica = music;
@@ -76,7 +76,6 @@ public static partial class Scenes
 		cam.AddComponent<respuestaInApps>();
 
 		Obj("ChartBoxControl").AddComponent<chartBoxControl>();
-		Sound("mainMenu");
 		Obj("wea").AddComponent<wea>();
 	}
 }

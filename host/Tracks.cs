@@ -40,8 +40,10 @@ public static partial class Scenes
 		meta meta = goal.AddComponent<meta>();
 		meta.vueltasNecesarias = 3;
 		meta.uniControl = hud;
-		Obj("camaraEnd").AddComponent<Camera>().enabled = false;
-		Obj("camaraFinContainer");
+		// The end camera rides in the container that meta moves to the car after the finish.
+		GameObject endCamera = Obj("camaraEnd", Obj("camaraFinContainer"));
+		endCamera.transform.localPosition = new Vector3(0f, 4f, -12f);
+		endCamera.AddComponent<Camera>().enabled = false;
 		Sound("ready");
 		Sound("pass1");
 		Sound("pass2");
@@ -128,13 +130,16 @@ public static partial class Scenes
 
 	static GameObject Car(string name)
 	{
+		// The root's yaw makes the car drive along the path from its start point on every track.
 		GameObject root = new GameObject(name);
+		root.transform.rotation = Quaternion.Euler(0f, 270f, 0f);
 		root.AddComponent<Rigidbody>();
 		CarControl car = root.AddComponent<CarControl>();
 		car.maxVel = 75f;
 		car.acelerationMin = 0.15f;
 		car.acelerationMid = 0.1f;
 		car.acelerationMax = 0.05f;
+		car.sonidoReady = root.AddComponent<AudioSource>();
 		car.car = Obj("car", root);
 		car.car.transform.localRotation = Quaternion.Euler(0f, 90f, 0f);
 		car.carroseria = Obj("carroseria", car.car);

@@ -341,7 +341,6 @@ public class UniSwfControlGarage : MonoBehaviour {
 		seteaParametros(indexCar);
 		seteaCash();
 		iniSelector();
-		iniPista();
 	}
 	
 	
@@ -796,12 +795,16 @@ public class UniSwfControlGarage : MonoBehaviour {
 				enCambio = false;
 				flagStats = 0;
 			}else{
-				// The stat bars play from frame 1 and stop when their frame equals the car's stat
-				// value. The editing lock is released once all numStats bars have counted in.
-				if(handlingMC.getCurrentFrame() == staticVars.autos[indexCar].getHandling() && handlingMC.isPlaying) stopHandling();
-				if(driftingMC.getCurrentFrame() == staticVars.autos[indexCar].getDrifting() && driftingMC.isPlaying) stopDrifting();
-				if(accelerationMC.getCurrentFrame() == staticVars.autos[indexCar].getAcceleration() && accelerationMC.isPlaying) stopAcceleration();
-				if(topspeedMC.getCurrentFrame() == staticVars.autos[indexCar].getTopspeed() && topspeedMC.isPlaying) stopTopspeed();
+				// The stat bars play from frame 1 and stop when their frame equals the shown car's
+				// stat value. The editing lock is released once all numStats bars have counted in.
+				int pos = indexCarKit;
+				if(indexCarKit == -1){
+					pos = indexCar;
+				}
+				if(handlingMC.getCurrentFrame() == staticVars.autos[pos].getHandling() && handlingMC.isPlaying) stopHandling();
+				if(driftingMC.getCurrentFrame() == staticVars.autos[pos].getDrifting() && driftingMC.isPlaying) stopDrifting();
+				if(accelerationMC.getCurrentFrame() == staticVars.autos[pos].getAcceleration() && accelerationMC.isPlaying) stopAcceleration();
+				if(topspeedMC.getCurrentFrame() == staticVars.autos[pos].getTopspeed() && topspeedMC.isPlaying) stopTopspeed();
 			}
 		}
 		// Starting a race is deferred: setting iniciarGame to 1 adds three frames (1, 2, 3, then

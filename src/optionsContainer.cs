@@ -123,7 +123,7 @@ public class optionsContainer{
 		
 		backbMC = botLeftOptMC.getChildByName<MovieClip>("backb");
 		restartbMC = botLeftOptMC.getChildByName<MovieClip>("restartb");
-		if (staticVars.faseMenu == 1) {
+		if (staticVars.faseMenu == 1 || staticVars.faseMenu == 2) {
 			backbMC.visible = false;
 			restartbMC.visible = false;
 		} else {
@@ -139,7 +139,7 @@ public class optionsContainer{
 
 		moreoptbMC = botRightOptMC.getChildByName<MovieClip>("moreb");
 		tutoMC = botRightOptMC.getChildByName<MovieClip>("tutob");
-		if (staticVars.faseMenu == 1) {
+		if (staticVars.faseMenu == 1 || staticVars.faseMenu == 2) {
 			moreoptbMC.y = moreoptbMC.y - 90;
 			tutoMC.y = tutoMC.y-90;
 		}

@@ -84,6 +84,7 @@ public class shopContainer : MonoBehaviour{
 				itemBuyb[0].addEventListener(MouseEvent.CLICK, unlockVideo);
 			}else{
 				itemBuyb[0].gotoAndStop(2);
+				itemBuyb[0].removeEventListener(MouseEvent.CLICK, unlockVideo);
 			}
 		}else{
 			itemBuyb[0].gotoAndStop(3);

@@ -49,6 +49,7 @@ public class MenuTests
 				"click botLeft/playb", "frames 2", "show");
 			Assert.Equal(2, output.Split("OpenURL: https://play.google.com/store/apps/developer?id=Sample+Games").Length - 1);
 			Assert.Contains("speedb 2/2", Host.Shown(output, 0));
+			Assert.DoesNotContain(Host.Shown(output, 0), l => l.StartsWith("restartb") || l.StartsWith("backb"));
 			Assert.Contains("shop 1/1", Host.Shown(output, 1));
 			string[] garage = Host.Shown(output, 2);
 			Assert.Contains("namet \"TRAILBLAZER\"", garage);
@@ -86,6 +87,7 @@ public class MenuTests
 			Assert.Contains("el kit elegido es 3", output);
 			Assert.Contains("namet \"MANTICORE RT\"", Host.Shown(output, 4));
 			Assert.Contains("costt \"080\"", Host.Shown(output, 4));
+			Assert.Contains("handling 3/10", Host.Shown(output, 4));
 		}
 	}
 
@@ -196,12 +198,13 @@ public class MenuTests
 		using (Host host = new Host())
 		{
 			string output = host.Run(Steps(Garage, new[] {
-				"click topRight/shopb", "frames 2", "click buy1", "frames 5", "click buy2", "frames 5", "show", "click closeb", "frames 1", "show" }));
+				"click topRight/shopb", "frames 2", "click buy1", "frames 5", "click buy1", "frames 5", "click buy2", "frames 5", "show", "click closeb", "frames 1", "show" }));
 			string[] shop = Host.Shown(output, 0);
 			Assert.Contains("buy1 2/3", shop);
 			Assert.Contains("buy2 1/3", shop);
 			Assert.Contains("puntost \"001\"", shop);
 			Assert.Contains("-UNITY - RESPUESTA MALAAaA!!!!", output);
+			Assert.Single(output.Split('\n'), l => l.StartsWith("Chartboost: showing rewarded video"));
 			Assert.DoesNotContain("shop 1/1", Host.Shown(output, 1));
 			var prefs = host.Prefs();
 			Assert.Equal("1", prefs["coins"]);

@@ -32,9 +32,10 @@ public abstract class Race : Fresh
 		get { return Get<UniSwfControl>("camara2D").car; }
 	}
 
-	/// <summary>Starts the game, saves what earlier plays left, and opens the track from the garage.</summary>
+	/// <summary>Starts the game as a new process does, saves what earlier plays left, and opens the track from the garage.</summary>
 	protected void Open(int track, int earlierPlays = 1)
 	{
+		ResetGame();
 		Engine.LoadScene("loader");
 		PlayerPrefs.SetInt("numPlays", earlierPlays);
 		if (track > 1) PlayerPrefs.SetInt("score_track" + (track - 2), 1000);

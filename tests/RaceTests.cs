@@ -11,6 +11,12 @@ public class RaceTests : Race
 		return (to - from + 540f) % 360f - 180f;
 	}
 
+	/// <summary>The compass heading of a move on the ground, in degrees.</summary>
+	static float Heading(Vector3 move)
+	{
+		return (float)(System.Math.Atan2(move.x, move.z) * 180.0 / System.Math.PI);
+	}
+
 	[Fact]
 	public void RaceStartsWithTheCarAtTheStartTheSweepTheTutorialOnAFirstPlayAndTheCountdown()
 	{
@@ -23,9 +29,11 @@ public class RaceTests : Race
 		Do("frames 30");
 		Assert.NotEqual(camera, Car.cameraAmbiente.transform.position);
 		Assert.Contains("McReady 1/90", Shown());
+		Do("frames 120");
+		Assert.True(Car.sonidoReady.isPlaying, "the sweep ends with the ready sound while the tutorial is open");
 		Do("click derb", "click derb", "click derb");
 		Assert.Contains("mc_tutorial 3/3", Shown());
-		Do("click closeb", "frames 200");
+		Do("click closeb", "frames 20");
 		Assert.True(Car.enabled);
 		Assert.True(staticVars.inicioCarrera);
 		Assert.True(staticVars.velocidadAuto <= Car.acelerationMin, "held at rest but for one step");
@@ -37,6 +45,16 @@ public class RaceTests : Race
 		Assert.Equal(2, staticVars.persecucionFlag);
 		Assert.True(staticVars.velocidadAuto > 0f);
 		NoErrors();
+
+		for (int track = 1; track <= 12; track++)
+		{
+			Start(track);
+			Vector3 from = Car.transform.position;
+			Do("frames 60");
+			float along = Heading(staticVars.pista01p[3] - staticVars.pista01p[2]);
+			float driven = Heading(Car.transform.position - from);
+			Assert.True(System.Math.Abs(Turned(along, driven)) < 5f, "track " + track + " drives along its path, not at " + driven + " against " + along);
+		}
 	}
 
 	[Fact]
@@ -315,6 +333,7 @@ public class RaceTests : Race
 		Assert.False(Get<Camera>("Camara Car").enabled);
 		for (int i = 0; i < 2000 && Car.enabled; i++) Engine.Frame();
 		Assert.False(Car.enabled, "the car brakes to a stop");
+		Assert.True(Vector3.Distance(Get<Camera>("camaraEnd").transform.position, Car.transform.position) < 30f, "the end camera films from near the car");
 		Assert.Equal(0f, Car.velActual);
 		Do("frames 120");
 	}
@@ -350,7 +369,15 @@ public class RaceTests : Race
 		Assert.Equal("menu", Application.loadedLevelName);
 		Assert.Equal("namet \"TRAILBLAZER\"", Line("namet"));
 		Assert.Equal("puntost \"999\"", Line("puntost"));
-		Assert.Equal("track2", Get<UniSwfControlGarage>("camara2DMenu").materialSelector.mainTexture.name);
+		Do("click botRight/playb", "frames 2");
+		Assert.Equal("panel2 1/2", Line("panel2 "));
+		NoErrors();
+
+		Start(12);
+		Do("enter auto1/mata carTop");
+		Finish();
+		Do("click continueMC", "frames 30");
+		Assert.Equal("menu", Application.loadedLevelName);
 		NoErrors();
 	}
 
@@ -379,7 +406,11 @@ public class RaceTests : Race
 	public void APaidPurchaseRemovesAdvertising()
 	{
 		Engine.LoadScene("loader");
-		Do("frames 2", "click botLeft/shopb", "frames 2");
+		Do("frames 2", "click botLeft/shopb", "frames 2", "click buy1", "frames 1");
+		AudioSource music = Get<AudioSource>("mainMenu");
+		Assert.True(music.isPlaying && music.mute, "the video mutes the menu's music");
+		Do("frames 3");
+		Assert.False(music.mute);
 		GoogleIAB.answerPaidForTests(true);
 		Do("click buy2", "frames 3");
 		Assert.Contains("-UNITY - RESPUESTA BUENAAA!!!!", log);

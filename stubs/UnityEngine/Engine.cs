@@ -54,7 +54,7 @@ namespace UnityEngine
             foreach (Action a in actions)
             {
                 try { a(); }
-                catch (Exception e) { LogException(e); }
+                catch (Exception e) { Debug.LogException(e); }
             }
             MonoBehaviour[] now = behaviours.ToArray();
             foreach (MonoBehaviour b in now)
@@ -215,14 +215,7 @@ namespace UnityEngine
         internal static void Invoke(MethodInfo m, object target, object[] args)
         {
             try { m.Invoke(target, args); }
-            catch (TargetInvocationException e) { LogException(e.InnerException ?? e); }
-        }
-
-        internal static void LogException(Exception e)
-        {
-            string at = e.TargetSite == null || e.TargetSite.DeclaringType == null ? "" :
-                " (at " + e.TargetSite.DeclaringType.Name + "." + e.TargetSite.Name + ")";
-            Debug.LogError(e.GetType().Name + ": " + e.Message + at);
+            catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
         }
     }
 }

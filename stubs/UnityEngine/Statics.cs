@@ -1,4 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): Time, Input, KeyCode, Screen, Debug, Application and Resources.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -62,6 +63,14 @@ namespace UnityEngine
         public static void Log(object message) { Write(message); }
         public static void LogWarning(object message) { Write(message); }
         public static void LogError(object message) { Write(message); }
+
+        // As the engine logs it: "Type: message (at Class.Method)".
+        public static void LogException(Exception e)
+        {
+            string at = e.TargetSite == null || e.TargetSite.DeclaringType == null ? "" :
+                " (at " + e.TargetSite.DeclaringType.Name + "." + e.TargetSite.Name + ")";
+            LogError(e.GetType().Name + ": " + e.Message + at);
+        }
 
         static void Write(object message)
         {

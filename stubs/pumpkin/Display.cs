@@ -198,7 +198,9 @@ namespace pumpkin.display
 			List<DisplayObject> chain = new List<DisplayObject>();
 			for (DisplayObject o = target; o != null; o = o.parent) chain.Add(o);
 			MouseEvent e = new MouseEvent(target);
-			foreach (DisplayObject o in chain) o.notify(type, e);
+			// A listener's exception is logged and the frame goes on, as for a script's Update.
+			try { foreach (DisplayObject o in chain) o.notify(type, e); }
+			catch (Exception ex) { UnityEngine.Debug.LogException(ex); }
 		}
 
 		// Host: one line per visible clip ("name frame/total [label]") and text field ("name \"text\""), depth-first, indented two spaces per level.
