@@ -8,13 +8,13 @@ public class siguePath : MonoBehaviour {
 	
 	// Sideways distance between lane centres: carril 1 runs this far left of the path centre,
 	// carril 2 on it, carril 3 this far right.
-	private const float anchoCarril = 3.5f;
+	private float anchoCarril = 3.5f;
 	// Sideways speed of a lane change, in units per second.
-	private const float velCambioCarril = 7f;
+	private float velCambioCarril = 7f;
 	// How far ahead on the path (in units) the car looks to face the driving direction.
-	private const float distanciaMirar = 5f;
+	private float distanciaMirar = 5f;
 	// Extra speed from a push from behind dies away at this rate per second.
-	private const float frenoImpulso = 30f;
+	private float frenoImpulso = 30f;
 	
 	public float porcentaje;	// start share on the path (0..1), set in the scene
 	public float velocidad;		// speed in the units of CarControl.velActual, set in the scene

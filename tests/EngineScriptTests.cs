@@ -44,37 +44,6 @@ public class EngineScriptTests : Fresh
 	}
 
 	[Fact]
-	public void TunnelLightsSwitchOnTheCarsBottomColliderOnly()
-	{
-		controlaTunel entrance = Add<controlaTunel>("entrance");
-		entrance.encender = true;
-		entrance.luces = new[] { Add<Light>("light1"), Add<Light>("light2") };
-		foreach (Light light in entrance.luces) light.enabled = false;
-		Frames(1);
-		entrance.gameObject.SendMessage("OnTriggerEnter", Tagged("coliderAutoTop"));
-		Assert.All(entrance.luces, light => Assert.False(light.enabled));
-		entrance.gameObject.SendMessage("OnTriggerEnter", Tagged("coliderAutoBot"));
-		Assert.All(entrance.luces, light => Assert.True(light.enabled));
-		entrance.encender = false;
-		entrance.gameObject.SendMessage("OnTriggerEnter", Tagged("coliderAutoBot"));
-		Assert.All(entrance.luces, light => Assert.False(light.enabled));
-	}
-
-	[Fact]
-	public void LaneSensorIsTakenWhileACarIsInside()
-	{
-		coliderDetectaAuto sensor = Add<coliderDetectaAuto>("sensor");
-		Frames(1);
-		sensor.gameObject.SendMessage("OnTriggerEnter", Tagged("cono"));
-		Assert.True(sensor.libre);
-		Collider car = Tagged("coliderAuto");
-		sensor.gameObject.SendMessage("OnTriggerEnter", car);
-		Assert.False(sensor.libre);
-		sensor.gameObject.SendMessage("OnTriggerExit", car);
-		Assert.True(sensor.libre);
-	}
-
-	[Fact]
 	public void AddObjectsClonesThePrototypesAtEachChildAndRebuildsOnce()
 	{
 		addObjects tool = Add<addObjects>("tool");

@@ -56,13 +56,6 @@ public abstract class Fresh : IDisposable
 		return new GameObject(name).AddComponent<T>();
 	}
 
-	protected static Collider Tagged(string tag)
-	{
-		GameObject o = new GameObject(tag);
-		o.tag = tag;
-		return o.AddComponent<Collider>();
-	}
-
 	public void Dispose()
 	{
 		Engine.Reset();

@@ -8,6 +8,13 @@ public abstract class Race : Fresh
 {
 	protected Race()
 	{
+		NewStart();
+	}
+
+	/// <summary>The engine and the game's static state as a new process has them, with the host's scenes.</summary>
+	static void NewStart()
+	{
+		Engine.Reset();
 		ResetGame();
 		Scenes.Register();
 	}
@@ -35,7 +42,7 @@ public abstract class Race : Fresh
 	/// <summary>Starts the game as a new process does, saves what earlier plays left, and opens the track from the garage.</summary>
 	protected void Open(int track, int earlierPlays = 1)
 	{
-		ResetGame();
+		NewStart();
 		Engine.LoadScene("loader");
 		PlayerPrefs.SetInt("numPlays", earlierPlays);
 		if (track > 1) PlayerPrefs.SetInt("score_track" + (track - 2), 1000);

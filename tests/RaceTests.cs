@@ -397,7 +397,8 @@ public class RaceTests : Race
 		Assert.Equal(1, log.Count(l => l == "Facebook: session opened"));
 		Do("click msg/twb", "frames 3");
 		int tweet = log.FindIndex(l => l.StartsWith("Twitter status:"));
-		Assert.True(tweet > log.IndexOf("-UNITY LOGUEADO EN TWITTEER!!"));
+		int twitterLogin = log.IndexOf("-UNITY LOGUEADO EN TWITTEER!!");
+		Assert.True(twitterLogin >= 0 && tweet > twitterLogin, "login first, then the tweet");
 		Assert.Contains("just got 00037127 points and 1 stars", log[tweet]);
 		NoErrors();
 	}
@@ -416,6 +417,7 @@ public class RaceTests : Race
 		Assert.Contains("-UNITY - RESPUESTA BUENAAA!!!!", log);
 		Assert.Equal(1, PlayerPrefs.GetInt("DISABLEADS"));
 		Assert.Equal("buy2 2/3", Line("buy2"));
+		GoogleIAB.answerPaidForTests(false);
 		NoErrors();
 	}
 }

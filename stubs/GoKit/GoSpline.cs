@@ -17,7 +17,6 @@ public class GoSpline
 
 	public GoSpline(Vector3[] nodes, bool useStraightLines)
 	{
-		if (nodes == null || nodes.Length == 0) throw new ArgumentException("a spline needs at least one node", nameof(nodes));
 		this.nodes = (Vector3[])nodes.Clone();
 		splineType = useStraightLines || nodes.Length < 3 ? GoSplineType.StraightLine : GoSplineType.CatmullRom;
 	}
@@ -38,7 +37,6 @@ public class GoSpline
 
 	public Vector3 getPointOnPath(float t)
 	{
-		if (lengths == null) throw new InvalidOperationException("GoSpline.buildPath() must run before getPointOnPath");
 		int samples = lengths.Length - 1;
 		if (samples == 0) return nodes[0];
 		double goal = Math.Clamp((double)t, 0.0, 1.0) * lengths[samples];

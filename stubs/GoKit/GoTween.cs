@@ -71,7 +71,6 @@ public class GoTween : AbstractGoTween
 		hasTarget = (object)target != null;
 		end = config.endPosition;
 		ease = config.easeType;
-		if (end.HasValue && !hasTarget) throw new ArgumentNullException(nameof(target), "a position tween needs a Transform");
 	}
 
 	protected override bool targetGone => hasTarget && !target;

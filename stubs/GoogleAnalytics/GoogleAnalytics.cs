@@ -1,5 +1,5 @@
-// Stand-in for the Google Analytics plug-in behaviour: instance is the one in the scene, kept across
-// scene loads; a second one destroys itself (at the end of the frame). LogScreen prints the screen name.
+// Stand-in for the Google Analytics plug-in behaviour: instance is the one in the loader scene, kept
+// across scene loads. LogScreen prints the screen name.
 using UnityEngine;
 
 public class GoogleAnalytics : MonoBehaviour
@@ -8,7 +8,6 @@ public class GoogleAnalytics : MonoBehaviour
 
 	void Awake()
 	{
-		if (instance && instance != this) { Destroy(gameObject); return; }
 		instance = this;
 		DontDestroyOnLoad(gameObject);
 	}

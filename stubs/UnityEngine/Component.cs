@@ -7,7 +7,7 @@ namespace UnityEngine
 
         public GameObject gameObject { get { return go; } }
         public Transform transform { get { return (object)go == null ? null : go.transform; } }
-        public string tag { get { return go.tag; } set { go.tag = value; } }
+        public string tag { get { return go.tag; } }
 
         public override string name
         {
@@ -16,7 +16,6 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() { return go.GetComponent<T>(); }
-        public T GetComponentInChildren<T>() { return go.GetComponentInChildren<T>(); }
 
         public Camera camera { get { return go.GetComponent<Camera>(); } }
         public Rigidbody rigidbody { get { return go.GetComponent<Rigidbody>(); } }

@@ -10,12 +10,10 @@ namespace UnityEngine
         public static float frameTime = 1f / 60f;
         public static string dataPath;
         public static bool quitRequested;
-        public static int frameCount;
         public static Action<string> log = Console.WriteLine;
 
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
-        internal static readonly List<Object> pendingDestroy = new List<Object>();
         internal static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
         internal static readonly Dictionary<string, Func<GameObject>> prefabs = new Dictionary<string, Func<GameObject>>();
         internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
@@ -63,10 +61,6 @@ namespace UnityEngine
                 if (!b.destroyed && b.isEnabled && b.started) Call(b, "Update");
             foreach (MonoBehaviour b in now)
                 if (!b.destroyed && b.isEnabled && b.started) Call(b, "LateUpdate");
-            Object[] doomed = pendingDestroy.ToArray();
-            pendingDestroy.Clear();
-            foreach (Object o in doomed)
-                if (!Object.IsNull(o)) DestroyNow(o);
             if (pendingLevel != null)
             {
                 string level = pendingLevel;
@@ -75,7 +69,6 @@ namespace UnityEngine
             }
             down.Clear();
             up.Clear();
-            frameCount++;
         }
 
         public static void Press(KeyCode key) { if (held.Add(key)) down.Add(key); }
@@ -96,7 +89,6 @@ namespace UnityEngine
             }
             objects.Clear();
             behaviours.Clear();
-            pendingDestroy.Clear();
             scenes.Clear();
             prefabs.Clear();
             Resources.cache.Clear();
@@ -109,7 +101,6 @@ namespace UnityEngine
             screenWidth = 1136;
             screenHeight = 640;
             Time.Reset();
-            frameCount = 0;
             AudioListener.pause = false;
             Application.runInBackground = false;
             Application.targetFrameRate = -1;
@@ -124,24 +115,7 @@ namespace UnityEngine
                 if (!g.destroyed && (object)g.transform.parent == null && !g.keep) DestroyTree(g);
         }
 
-        internal static void DestroyNow(Object o)
-        {
-            GameObject g = o as GameObject;
-            Component c = o as Component;
-            if ((object)g != null) DestroyTree(g);
-            else if (c is Transform) Debug.LogError("Can't destroy Transform component of '" + c.name + "'. If you want to destroy the game object, please call 'Destroy' on the game object instead.");
-            else if ((object)c != null)
-            {
-                MonoBehaviour mb = c as MonoBehaviour;
-                if ((object)mb != null) Farewell(mb);
-                c.destroyed = true;
-                c.gameObject.components.Remove(c);
-                behaviours.Remove(mb);
-            }
-            else o.destroyed = true;
-        }
-
-        static void DestroyTree(GameObject root)
+        internal static void DestroyTree(GameObject root)
         {
             var all = new List<GameObject>();
             Collect(root.transform, all);

@@ -1,6 +1,5 @@
-// Stand-in for the Unity engine (UnityEngine): Object (name, Instantiate, Destroy, DontDestroyOnLoad, null when destroyed).
+// Stand-in for the Unity engine (UnityEngine): Object (name, Instantiate, DestroyImmediate, DontDestroyOnLoad, null when destroyed).
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -37,8 +36,8 @@ namespace UnityEngine
 
         public override string ToString() { return name + " (" + GetType().FullName + ")"; }
 
-        // A registered prefab builds a fresh tree; a GameObject or component is deep-copied with its
-        // children, public fields copied and references into the copied tree pointed at the copies.
+        // A registered prefab builds a fresh tree; a GameObject is deep-copied with its children,
+        // public fields copied and references into the copied tree pointed at the copies.
         public static Object Instantiate(Object original)
         {
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -49,26 +48,12 @@ namespace UnityEngine
                 if ((object)built != null) built.name = built.name + "(Clone)";
                 return built;
             }
-            GameObject go = original as GameObject;
-            Component comp = original as Component;
-            if ((object)comp != null) go = comp.gameObject;
-            if ((object)go == null)
-            {
-                Object copy = (Object)original.MemberwiseClone();
-                copy.name = original.name + "(Clone)";
-                return copy;
-            }
-            return CloneTree(go)[original];
-        }
-
-        public static void Destroy(Object obj)
-        {
-            if (!IsNull(obj) && !Engine.pendingDestroy.Contains(obj)) Engine.pendingDestroy.Add(obj);
+            return CloneTree((GameObject)original)[original];
         }
 
         public static void DestroyImmediate(Object obj)
         {
-            if (!IsNull(obj)) Engine.DestroyNow(obj);
+            if (!IsNull(obj)) Engine.DestroyTree((GameObject)obj);
         }
 
         public static void DontDestroyOnLoad(Object target)
@@ -153,13 +138,6 @@ namespace UnityEngine
                 if (a.Rank == 1 && typeof(Object).IsAssignableFrom(a.GetType().GetElementType()))
                     for (int i = 0; i < c.Length; i++) c.SetValue(Remap(c.GetValue(i), map), i);
                 return c;
-            }
-            Type t = v.GetType();
-            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
-            {
-                IList l = (IList)Activator.CreateInstance(t);
-                foreach (object e in (IList)v) l.Add(Remap(e, map));
-                return l;
             }
             return v;
         }

@@ -38,14 +38,13 @@ namespace UnityEngine
             {
                 string[] f = line.Split('\t');
                 if (f.Length != 3) continue;
-                string key = Unescape(f[1]), raw = Unescape(f[2]);
                 int i;
-                if (f[0] == "int" && int.TryParse(raw, NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) values[key] = i;
-                else if (f[0] == "string") values[key] = raw;
+                if (f[0] == "int" && int.TryParse(f[2], NumberStyles.Integer, CultureInfo.InvariantCulture, out i)) values[f[1]] = i;
+                else if (f[0] == "string") values[f[1]] = f[2];
             }
         }
 
-        public static void Save()
+        static void Save()
         {
             string file = FilePath;
             if (file == null) return;
@@ -54,24 +53,10 @@ namespace UnityEngine
             {
                 string type = kv.Value is int ? "int" : "string";
                 string raw = kv.Value is int ? ((int)kv.Value).ToString(CultureInfo.InvariantCulture) : (string)kv.Value;
-                sb.Append(type).Append('\t').Append(Escape(kv.Key)).Append('\t').Append(Escape(raw)).Append('\n');
+                sb.Append(type).Append('\t').Append(kv.Key).Append('\t').Append(raw).Append('\n');
             }
             Directory.CreateDirectory(Engine.dataPath);
             File.WriteAllText(file, sb.ToString());
-        }
-
-        static string Escape(string s) { return s.Replace("\\", "\\\\").Replace("\t", "\\t").Replace("\n", "\\n").Replace("\r", "\\r"); }
-
-        static string Unescape(string s)
-        {
-            var sb = new StringBuilder();
-            for (int i = 0; i < s.Length; i++)
-            {
-                if (s[i] != '\\' || i + 1 == s.Length) { sb.Append(s[i]); continue; }
-                char c = s[++i];
-                sb.Append(c == 't' ? '\t' : c == 'n' ? '\n' : c == 'r' ? '\r' : c);
-            }
-            return sb.ToString();
         }
 
         static void Set(string key, object value) { Values[key] = value; Save(); }

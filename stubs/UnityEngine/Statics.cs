@@ -61,7 +61,6 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) { Write(message); }
-        public static void LogWarning(object message) { Write(message); }
         public static void LogError(object message) { Write(message); }
 
         // As the engine logs it: "Type: message (at Class.Method)".

@@ -66,22 +66,13 @@ namespace UnityEngine
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
 
-        // A direct child by name, or a path "a/b" down through direct children.
-        public Transform Find(string name)
+        // A direct child by name.
+        public Transform FindChild(string name)
         {
-            Transform t = this;
-            foreach (string part in name.Split('/'))
-            {
-                Transform next = null;
-                foreach (Transform c in t.children)
-                    if (c.name == part) { next = c; break; }
-                if ((object)next == null) return null;
-                t = next;
-            }
-            return t;
+            foreach (Transform c in children)
+                if (c.name == name) return c;
+            return null;
         }
-
-        public Transform FindChild(string name) { return Find(name); }
 
         // In the object's own axes.
         public void Translate(Vector3 translation) { position = position + rotation * translation; }
