@@ -747,9 +747,9 @@ public class CarControl : MonoBehaviour {
 	
 	//gira el auto según la velocidadActual, con algunos valores especificos según la velocidad actual
 	void moveCarLeft(){
-		// When sinGiro is 0, turning is free. When it is 2, the left turn is blocked and a
+		// Turning left is free unless sinGiro is 2: then the left turn is blocked and a
 		// one-frame counter-rotation is queued instead.
-		if(staticVars.sinGiro == 0){
+		if(staticVars.sinGiro != 2){
 			float vel = 0f;
 			if(velActual > aceleration){
 				// Turn rate in degrees per second. Using the slope above with maxVel 80, speed
@@ -770,7 +770,7 @@ public class CarControl : MonoBehaviour {
 	//igual hacia la derecha
 	void moveCarRight(){
 		// When sinGiro is 1, the right turn is blocked and the counter-rotation is queued instead.
-		if(staticVars.sinGiro == 0){
+		if(staticVars.sinGiro != 1){
 			float vel = 0f;
 			if(velActual > aceleration){
 				vel = (pendienteDoblada * (velActual - aceleration) + maxDobladaNormal) * 60f;

@@ -575,10 +575,14 @@ public class UniSwfControlGarage : MonoBehaviour {
 		candadoMC.gotoAndStop("fin");
 		visibleCandado(false);
 		playbMC.visible = true;
-		// The unlock is applied to indexCarKit, which back, next and cambiaKitauto always set.
-		// After iniSelector alone it may still be -1.
-		staticVars.autos[indexCarKit].setUnlock();
-		seteaParametros(indexCarKit);
+		// The unlock is applied to the car shown: indexCarKit, or indexCar while it is still -1
+		// after iniSelector alone.
+		int pos = indexCarKit;
+		if(indexCarKit == -1){
+			pos = indexCar;
+		}
+		staticVars.autos[pos].setUnlock();
+		seteaParametros(pos);
 		seteaCash();
 	}
 	
@@ -648,6 +652,7 @@ public class UniSwfControlGarage : MonoBehaviour {
 			stage.addChild(stageSelectMC);
 			
 			stageSelect_closeb = stageSelectMC.getChildByName<MovieClip>("closeb");
+			stageSelect_closeb.removeEventListener(MouseEvent.CLICK,new EventDispatcher.EventCallback(closeSelect));
 			stageSelect_closeb.addEventListener(MouseEvent.CLICK,new EventDispatcher.EventCallback(closeSelect));
 			
 			readLevelsData();

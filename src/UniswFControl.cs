@@ -709,7 +709,8 @@ public class UniSwfControl : MonoBehaviour {
 				
 				// Intro sequence driven by persecucionFlag. At -1 it waits 0.8 s and then moves to
 				// 0. At 0 the game runs in slow motion (timeScale 0.2) until 0.26 s of scaled time
-				// has passed, which is about 1.3 s of real time. At 1 the ready countdown plays.
+				// has passed, which is about 1.3 s of real time, and leaves the time scale to the
+				// pause while options are open. At 1 the ready countdown plays.
 				// The flag is set to 2 once the countdown ends.
 				if(staticVars.persecucionFlag == -1)
 				{
@@ -722,7 +723,7 @@ public class UniSwfControl : MonoBehaviour {
 					}
 				}
 				else
-				if(staticVars.persecucionFlag == 0)
+				if(staticVars.persecucionFlag == 0 && !staticVars.enOptions)
 				{
 					Time.timeScale = 0.2f;
 					

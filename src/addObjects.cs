@@ -25,7 +25,7 @@ public class addObjects : MonoBehaviour {
 	/// </summary>
 	void OnDrawGizmos (){
 		
-		if (objectsToClone != null && positionsParent != null && createObjects){
+		if (objectsToClone != null && objectsToClone.Length > 0 && positionsParent != null && createObjects){
 			
 			createObjects = false;
 			
@@ -51,7 +51,7 @@ public class addObjects : MonoBehaviour {
 			
 				
 				counter ++;
-				// Wraps the index; an empty objectsToClone array makes this fail.
+				// Wraps the index.
 				if (counter >= objectsToClone.Length){
 					counter = 0;
 				}

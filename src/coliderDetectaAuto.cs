@@ -5,10 +5,10 @@ public class coliderDetectaAuto : MonoBehaviour {
 	//1.- Izq, 2.- Mid, 3.- Der
 	public int carril;
 	/// <summary>
-	/// Cleared while a car is inside this lane sensor; a second car leaving first sets it true
-	/// early.
+	/// Cleared while a car is inside this lane sensor, until the last car inside has left.
 	/// </summary>
 	public bool libre = true;
+	private int dentro;
 
 	// Use this for initialization
 	void Start () {
@@ -22,6 +22,7 @@ public class coliderDetectaAuto : MonoBehaviour {
 	void OnTriggerEnter(Collider collider){
 		
 		if(collider.tag == "coliderAuto"){
+			dentro++;
 			libre = false;
 		}
 		
@@ -29,7 +30,8 @@ public class coliderDetectaAuto : MonoBehaviour {
 	
 	void OnTriggerExit(Collider collider){
 		if(collider.tag == "coliderAuto"){
-			libre = true;
+			dentro--;
+			libre = dentro == 0;
 		}
 	}
 	

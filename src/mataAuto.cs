@@ -11,6 +11,7 @@ public class mataAuto : MonoBehaviour {
 	/// Toggles on each pass, so passing back takes back the place that was gained.
 	/// </summary>
 	private bool pasado;
+	private bool puntuado;
 
 	// Use this for initialization
 	void Start () {
@@ -31,7 +32,8 @@ public class mataAuto : MonoBehaviour {
 			if(!pasado){
 				pasado = true;
 				// Only the first pass of this rival adds score; passing back does not remove it.
-				staticVars.score += staticVars.pasarAutoRival;
+				if(!puntuado) staticVars.score += staticVars.pasarAutoRival;
+				puntuado = true;
 				// Plays one of the two pass sounds at random.
 				pass[ (int) Mathf.Floor(Random.Range(0, 2)) ].Play();	
 				

@@ -41,8 +41,8 @@ public class meta : MonoBehaviour {
 			vueltas = vueltas+1;
 
 			// Shown count is one ahead of vueltas: after the first crossing it shows 1/3 for a
-			// three-lap race.
-			staticVars.lapMC.text = (vueltas +1)+"/"+vueltasNecesarias;
+			// three-lap race. The finishing crossing leaves the last lap shown.
+			if(vueltas < vueltasNecesarias) staticVars.lapMC.text = (vueltas +1)+"/"+vueltasNecesarias;
 			
 			Debug.Log("las vueltas necesarias!! " + vueltas);
 			// The race ends when vueltas reaches vueltasNecesarias, which is after that many full

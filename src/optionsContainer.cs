@@ -156,19 +156,24 @@ public class optionsContainer{
 		tutorialMC.gotoAndStop(1);
 
 		MovieClip tuto1 = ((MovieClip)tutorialMC.getChildByName ("nextb"));
+		tuto1.removeEventListener(MouseEvent.CLICK, tutoNextClick);
 		tuto1.addEventListener(MouseEvent.CLICK, tutoNextClick);
 		tuto1.visible = false;
 
 		MovieClip tuto2 = ((MovieClip)tutorialMC.getChildByName ("moreb"));
+		tuto2.removeEventListener(MouseEvent.CLICK, tutoMoreClick);
 		tuto2.addEventListener(MouseEvent.CLICK, tutoMoreClick);
 
 		MovieClip tuto3 = ((MovieClip)tutorialMC.getChildByName ("closeb"));
+		tuto3.removeEventListener(MouseEvent.CLICK, tutoCloseClick);
 		tuto3.addEventListener(MouseEvent.CLICK, tutoCloseClick);
 
 		MovieClip tuto4 = ((MovieClip)tutorialMC.getChildByName ("izqb"));
+		tuto4.removeEventListener(MouseEvent.CLICK, tutoIzqClick);
 		tuto4.addEventListener(MouseEvent.CLICK, tutoIzqClick);
 
 		MovieClip tuto5 = ((MovieClip)tutorialMC.getChildByName ("derb"));
+		tuto5.removeEventListener(MouseEvent.CLICK, tutoDerClick);
 		tuto5.addEventListener(MouseEvent.CLICK, tutoDerClick);
 
 	}
@@ -236,11 +241,11 @@ public class optionsContainer{
 	}
 	
 	private void mataOpciones(){
-		closebMC.addEventListener(MouseEvent.MOUSE_DOWN, closeOptions);
-		speedbMC.addEventListener(MouseEvent.MOUSE_DOWN, speed);
-		controlbMC.addEventListener(MouseEvent.MOUSE_DOWN, control);
-		mutebMC.addEventListener(MouseEvent.MOUSE_DOWN, mute);
-		moreoptbMC.addEventListener(MouseEvent.MOUSE_DOWN, moreGames);
+		closebMC.removeEventListener(MouseEvent.MOUSE_DOWN, closeOptions);
+		speedbMC.removeEventListener(MouseEvent.MOUSE_DOWN, speed);
+		controlbMC.removeEventListener(MouseEvent.MOUSE_DOWN, control);
+		mutebMC.removeEventListener(MouseEvent.MOUSE_DOWN, mute);
+		moreoptbMC.removeEventListener(MouseEvent.MOUSE_DOWN, moreGames);
 		
 		stage.removeChild(centerOptMC);
 		stage.removeChild(topRightOptMC);

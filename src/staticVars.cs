@@ -328,7 +328,7 @@ public static partial class staticVars{
         largoPistas[3] = 7840;
         largoPistas[4] = 3720;
         largoPistas[6] = 7080;
-        largoPistas[7] = 6360;
+        largoPistas[7] = 6380;
         largoPistas[8] = 6720;
         largoPistas[11] = 6360;
         largoPistas[9] = 7840;

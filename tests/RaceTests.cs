@@ -58,6 +58,16 @@ public class RaceTests : Race
 	}
 
 	[Fact]
+	public void ClosingTrackSelectASecondTimePutsTheCarsBackWhereTheyWere()
+	{
+		Engine.LoadScene("loader");
+		Do("frames 2", "click botLeft/playb", "frames 30");
+		float height = Steps.Find("cars").transform.position.y;
+		Do("click botRight/playb", "click closeb", "click botRight/playb", "click closeb", "frames 1");
+		Assert.Equal(height, Steps.Find("cars").transform.position.y);
+	}
+
+	[Fact]
 	public void DrivingAcceleratesByBandsBrakesSteersAndDrifts()
 	{
 		Start();

@@ -31,12 +31,12 @@ namespace pumpkin.events
 
 		readonly Dictionary<string, List<EventCallback>> listeners = new Dictionary<string, List<EventCallback>>();
 
-		/// <summary>Adds a listener; adding one that is already there (equal delegate) does nothing, as in Flash.</summary>
+		/// <summary>Adds a listener; one added twice is called twice (the game removes a listener before adding it again).</summary>
 		public void addEventListener(string type, EventCallback callback)
 		{
 			if (callback == null) return;
 			if (!listeners.TryGetValue(type, out List<EventCallback> list)) listeners[type] = list = new List<EventCallback>();
-			if (!list.Contains(callback)) list.Add(callback);
+			list.Add(callback);
 		}
 
 		/// <summary>Removes the listener equal to the given delegate (same method and object).</summary>
