@@ -713,6 +713,7 @@ public class UniSwfControlGarage : MonoBehaviour {
 				stageSelect_panel[i].gotoAndStop(1);
 				
 				stageSelect_stars[i].gotoAndStop(staticVars.starsLevels[i]+"star");
+				stageSelect_panelb[i].removeEventListener(MouseEvent.CLICK,new EventDispatcher.EventCallback(clickLevel));
 				stageSelect_panelb[i].addEventListener(MouseEvent.CLICK,new EventDispatcher.EventCallback(clickLevel));
 			}else{
 				Debug.Log(staticVars.scoreLevels.Length+"  "+i);

@@ -58,13 +58,15 @@ public class RaceTests : Race
 	}
 
 	[Fact]
-	public void ClosingTrackSelectASecondTimePutsTheCarsBackWhereTheyWere()
+	public void ReopeningTrackSelectPutsTheCarsBackAndStartsTheTrackOnce()
 	{
 		Engine.LoadScene("loader");
 		Do("frames 2", "click botLeft/playb", "frames 30");
 		float height = Steps.Find("cars").transform.position.y;
 		Do("click botRight/playb", "click closeb", "click botRight/playb", "click closeb", "frames 1");
 		Assert.Equal(height, Steps.Find("cars").transform.position.y);
+		Do("click botRight/playb", "click panelb1");
+		Assert.Single(log, l => l == "click al level 1");
 	}
 
 	[Fact]
