@@ -387,7 +387,7 @@ public static partial class staticVars {
 		pista01p[353]= new UnityEngine.Vector3(40.08972f,    23.761719f, 0f  );
 		
 		// Temporary holder for the old y, which is overwritten before z can be assigned from it.
-		float aux = 0;
+		float tempY = 0;
 		
 		// Converts every waypoint in place from the source layout (z up) to the engine layout (y
 		// up). The mapping is new x = -x, new y = z + 0.22, new z = -y. For index 0, (3.1e-05,
@@ -403,7 +403,7 @@ public static partial class staticVars {
 			pista01p[i].x= -pista01p[i].x;
 			// The old y has to be saved first, because the next statement overwrites y with the
 			// elevation.
-			aux = pista01p[i].y;
+			tempY = pista01p[i].y;
 			// The source elevation becomes engine height, plus a fixed 0.22 offset so the path
 			// sits slightly above the modelled surface. Every point gets the same offset, so
 			// relative heights and slopes are unchanged. The flat stretches end up at height 0.22
@@ -411,7 +411,7 @@ public static partial class staticVars {
 			pista01p[i].y= pista01p[i].z + 0.22f;
 			// The source y becomes depth, with its sign flipped. On the starting straight, y =
 			// 23.761719 gives z = -23.761719, and points around y = -1150 land near z = +1150.
-			pista01p[i].z= -aux;
+			pista01p[i].z= -tempY;
 		}
 		
 		// The spline is built from the converted array. False selects GoKit's curved interpolation

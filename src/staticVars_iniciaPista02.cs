@@ -343,9 +343,9 @@ public static partial class staticVars
 		pista01p [317] = new Vector3 (254.63904f, 23.120056f, 0f);
 		pista01p [318] = new Vector3 (274.6604f, 23.06958f, 0f);
 		
-		// k holds one original y value at a time as a swap buffer. Its starting value is never
+		// tempY holds one original y value at a time as a swap buffer. Its starting value is never
 		// read.
-		float k = 0f;
+		float tempY = 0f;
 		// The loop runs over the whole array length, so it follows any change to the number of
 		// points without editing the bound.
 		for(int i = 0 ; i<pista01p.Length;i++)
@@ -353,15 +353,15 @@ public static partial class staticVars
 			// This mirrors the horizontal axis. It has to be applied exactly once per fill, so the
 			// loop must not be run again on the same array.
 			pista01p[i].x = -pista01p[i].x;
-			// The old y is saved in k before the next line overwrites it. Without it, z would
+			// The old y is saved in tempY before the next line overwrites it. Without it, z would
 			// receive the new height instead of the original y.
-			k = pista01p[i].y;
+			tempY = pista01p[i].y;
 			// Height becomes the old z plus 0.22, so the lift applies after the swap. A z of 0
 			// gives a height of 0.22, and the highest stored z, about 113.8, gives about 114.02.
 			pista01p[i].y = pista01p[i].z+0.22f;
 			// Depth becomes the negated old y. For point 0, (234.61768, 23.170532, 0) ends as
 			// (-234.61768, 0.22, -23.170532).
-			pista01p[i].z = -k;
+			pista01p[i].z = -tempY;
 			
 		}
 		

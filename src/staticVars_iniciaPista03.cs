@@ -10,7 +10,7 @@ public static partial class staticVars {
 	private static void iniciaPista03(){
 		// Holds one coordinate during the swap below. It is needed because y is overwritten before
 		// z reads the old value.
-		float aux=0;
+		float tempY=0;
 
 		//ALTERAÇÃO AQUI NA ESCRITA DO ARQUIVO
 		//pista01p[] LOGO ABAIXO
@@ -380,8 +380,8 @@ public static partial class staticVars {
 			pista01p[i].x=-pista01p[i].x;
 
 			// Keeps the old y, because the next line replaces it before z is rebuilt from it.
-			// Without aux, z would receive the new value instead of the old one.
-			aux=pista01p[i].y;
+			// Without tempY, z would receive the new value instead of the old one.
+			tempY=pista01p[i].y;
 			// The old z becomes the new y, raised by 0.22 so the path sits slightly above the
 			// stored height. For point 0, y becomes -315.9553 + 0.22 = -315.7353. Every point gets
 			// the same raise, so the spacing between points stays the same.
@@ -392,7 +392,7 @@ public static partial class staticVars {
 			// negating the other two changes the handedness of the point set. This is why x is
 			// mirrored as well as y and z being swapped. Dropping either step would turn the track
 			// inside out.
-			pista01p[i].z=-aux;
+			pista01p[i].z=-tempY;
 		}
 
 		// Must come after the loop, so the spline is made from the converted points and not the

@@ -339,24 +339,24 @@ public static partial class staticVars {
 		pista01p[317]= new Vector3(-124.6368f, 17.316406f, 11.850185f);
 
         // Holds the original second component while its slot is overwritten with the height.
-        float ff = 0f;
+        float tempY = 0f;
         // The conversion has to run before the spline is built, because the spline reads the array
         // as it stands when it is constructed.
-        for (int p = 0; p < pista01p.Length; p++)
+        for (int i = 0; i < pista01p.Length; i++)
         {
             // Mirrors the route across the X axis. For point 0, -164.73434 becomes 164.73434.
-            pista01p[p].x = -pista01p[p].x;
+            pista01p[i].x = -pista01p[i].x;
             // The second component is copied out first, because the next line overwrites it before
             // it is needed for the new Z.
-            ff = pista01p[p].y;
+            tempY = pista01p[i].y;
             // Source Z becomes Unity's up axis, raised by 0.22 so the path sits slightly above the
             // recorded surface. For point 0, 11.747292 becomes 11.967292.
-            pista01p[p].y = pista01p[p].z + 0.22f;
+            pista01p[i].y = pista01p[i].z + 0.22f;
             // The saved second component becomes depth with its sign flipped. For point 0,
             // 17.650696 becomes -17.650696, so the point ends up at (164.73434, 11.967292,
             // -17.650696). Negating both X and the new Z after swapping the axes together keeps
             // the track's handedness consistent.
-            pista01p[p].z = -ff;
+            pista01p[i].z = -tempY;
         }
         // false asks GoKit for curved segments through the nodes, not straight lines between them.
         path = new GoSpline(pista01p, false);

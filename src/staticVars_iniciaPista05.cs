@@ -407,22 +407,22 @@ public static partial class staticVars {
 		pista01p[391] = new Vector3(178.71527f, 22.741852f, -1.840593f);
 		// Keeps the original y while the loop overwrites that component. y is reassigned before z
 		// reads it, so z needs this saved value.
-		float b = 0f;
+		float tempY = 0f;
 		// Each point gets a fixed remap: new x = -x, new y = z + 0.22, new z = -y. For point 0,
 		// (218.8039, 23.562378, -2.435031) becomes (-218.8039, -2.215031, -23.562378). This remap
 		// is applied in place, so calling this method again without rebuilding the array would
 		// transform the points a second time.
-		for (int c = 0; c < pista01p.Length; c++) {
+		for (int i = 0; i < pista01p.Length; i++) {
 			// Mirrors the course left to right. Together with the negated z this keeps the
 			// layout's handedness consistent with the engine's axes.
-			pista01p[c].x = -pista01p[c].x;
-			b = pista01p[c].y;
+			pista01p[i].x = -pista01p[i].x;
+			tempY = pista01p[i].y;
 			// The source height becomes the engine's up axis, lifted by 0.22. The lift keeps the
 			// followed line just above the track surface. On the lowest flat stretch, z =
 			// -19.386633 gives y = -19.166633.
-			pista01p[c].y = pista01p[c].z + 0.22f;
-			// Reads b and not pista01p[c].y, because y already holds the new height by this step.
-			pista01p[c].z = -b;
+			pista01p[i].y = pista01p[i].z + 0.22f;
+			// Reads tempY and not pista01p[i].y, because y already holds the new height by this step.
+			pista01p[i].z = -tempY;
 		}
 		
 		// Built only after the remap, so the spline sees engine-space points. Building it earlier

@@ -209,7 +209,7 @@ public static partial class staticVars
         pista01p[185] = new Vector3(-317.39178f, 23.840454f, 6.174992f);
         // Holds the original y while its slot is overwritten, because the swap below reads y after
         // it has already changed.
-        float A = 0;
+        float tempY = 0;
         // This runs exactly once per fill. Running it twice on the same array would mirror and
         // swap the axes again and scramble the track.
         for (int i = 0; i < pista01p.Length; i++)
@@ -218,14 +218,14 @@ public static partial class staticVars
             // reversed relative to the scene.
             pista01p[i].x = -pista01p[i].x;
             // The y value must be saved before the next line replaces it.
-            A = pista01p[i].y;
+            tempY = pista01p[i].y;
             // The source height becomes Unity's up axis, raised by 0.22 so the path sits slightly
             // above the surface instead of exactly on it. For example, a z of 6.174992 becomes a y
             // of 6.394992.
             pista01p[i].y = pista01p[i].z + 0.22f;
             // The original y becomes the depth axis, negated. Taken with the other two lines,
             // point 0 (-273.69702, 25.595215, 6.174992) becomes (273.69702, 6.394992, -25.595215).
-            pista01p[i].z = -A;
+            pista01p[i].z = -tempY;
         }
 
         // The spline receives the converted array, so the conversion loop has to finish before

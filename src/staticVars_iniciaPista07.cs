@@ -389,7 +389,7 @@ public static partial class staticVars {
         pista01p[353] = new UnityEngine.Vector3(-60.134674f, 23.761719f, 0f);
         // This holds the source y of the current point for the swap below. Its starting value of 0
         // is never used, because it is always assigned before it is read.
-        float previousY = 0f;
+        float tempY = 0f;
         // Converts each waypoint in place from the source axes to the world axes: the source x is
         // mirrored, the source z becomes the height, and the source y becomes the negated depth.
         // For example, point 0 (-20.04486, 23.761719, 0) becomes (20.04486, 0.22, -23.761719).
@@ -403,14 +403,14 @@ public static partial class staticVars {
             // Saving y first is required because the next line overwrites it. Without this copy, z
             // would get the new height (old z + 0.22) instead of the old y, and the course would
             // fold back onto itself.
-            previousY = pista01p[i].y;
+            tempY = pista01p[i].y;
             // The source z holds the height. The 0.22 lifts every point a little above the
             // surface, so a point at source z 0 sits at height 0.22, and the highest stretch at
             // 108.96802 ends up at 109.18802.
             pista01p[i].y = pista01p[i].z + 0.22f;
             // The source y becomes the depth with its sign flipped. Together with the negated x,
             // this flips both horizontal axes.
-            pista01p[i].z = -previousY;
+            pista01p[i].z = -tempY;
         }
         // This must come after the conversion loop, so the spline is made from world coordinates.
         // In GoKit the false argument asks for a curved spline rather than straight segments

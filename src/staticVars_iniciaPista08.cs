@@ -352,7 +352,7 @@ public static partial class staticVars
         pista01p[318] = new Vector3(194.57477f, 23.271484f, 0f);
         // Temporary that holds the original y while y is overwritten. Without it the old y would
         // be lost before it is needed for the new z.
-        float num = 0f;
+        float tempY = 0f;
         for (int i = 0; i < pista01p.Length; i++)
         {
             // Mirrors the track sideways. Negating x alone reverses handedness, which is why z is
@@ -361,7 +361,7 @@ public static partial class staticVars
             pista01p[i].x = -pista01p[i].x;
             // Must be read before the next line replaces y, because the new z is built from the
             // old y.
-            num = pista01p[i].y;
+            tempY = pista01p[i].y;
             // The authoring height (z) becomes the game's up axis (y), lifted by 0.22 so the path
             // sits slightly above the surface rather than exactly on it. Worked example for point
             // 0: (234.61725, 23.170532, 0) becomes x = -234.61725, y = 0 + 0.22 = 0.22, z =
@@ -370,7 +370,7 @@ public static partial class staticVars
             // The old ground-plane y becomes depth, negated. Together with the x negation this
             // gives two sign flips plus an axis swap, which keeps the layout from turning inside
             // out. Dropping either negation would mirror the circuit.
-            pista01p[i].z = -num;
+            pista01p[i].z = -tempY;
         }
         // The spline takes the converted array, so the loop above must finish first; building it
         // earlier would produce a path in the raw authoring axes. The false argument picks curved

@@ -477,27 +477,27 @@ public static partial class staticVars
 		pista01p[335] = new Vector3(232.77493f,33.84546f,-319.20422f);
 					
 		// Holds the original y while y is overwritten, so the swap can read it afterwards.
-		float valor = 0;
+		float tempY = 0;
 		
 		// Runs exactly once per call, on the freshly built array. Running it a second time on the
 		// same data would mirror and swap the axes again and shift the height by another 0.22.
-		for (int e = 0; e < pista01p.Length; e++) {
+		for (int i = 0; i < pista01p.Length; i++) {
 			
 			// Mirrors across the YZ plane. Because only one axis is mirrored, the lap's turning
 			// direction is reversed along with the positions.
-			pista01p[e].x = -pista01p[e].x;
+			pista01p[i].x = -pista01p[i].x;
 			
 			// This must be read before the next line replaces y; otherwise the new z would be
 			// taken from the source z instead of the source y.
-			valor = pista01p[e].y;
+			tempY = pista01p[i].y;
 			// The source z becomes the game's height, raised by 0.22. Example for point 0:
 			// -315.9553 + 0.22 = -315.7353.
-			pista01p[e].y = pista01p[e].z + 0.22f;
+			pista01p[i].y = pista01p[i].z + 0.22f;
 			// The source y becomes the game's depth with its sign flipped. For point 0, 33.845474
 			// becomes -33.845474, so the converted point 0 is (-192.89407, -315.7353, -33.845474).
 			// The fixed lift and the sign flip together keep the lap shape but move it in space,
 			// so any other positions placed against this track must use the same conversion.
-			pista01p[e].z = -valor;
+			pista01p[i].z = -tempY;
 			
 		}
 	 

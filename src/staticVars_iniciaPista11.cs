@@ -413,16 +413,16 @@ pista01p[391] = new UnityEngine.Vector3(258.89014f, 24.382874f, -3.029434f);
 
  // Temporary holder for the original y. It is needed because y is overwritten before its old value
  // is moved into z.
- float I = 0f;
+ float tempY = 0f;
                 for (int i = 0; i < pista01p.Length; i++) {
                     pista01p[i].x = -pista01p[i].x;
-                    I  = pista01p[i].y;
+                    tempY  = pista01p[i].y;
                     // Lifts every point 0.22 units above the modelled surface so that anything
                     // following the path sits slightly above the road instead of in it. This is
                     // applied once per call. Running the loop twice on the same array would also
                     // repeat the axis swap and corrupt the data.
                     pista01p[i].y = pista01p[i].z + 0.22f;
-                    pista01p[i].z = -I;                
+                    pista01p[i].z = -tempY;                
                 }
 
                 // Builds the spline only after the conversion, so it sees game-space points. The
