@@ -11,7 +11,7 @@ public class AddCarToStage : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-	GameObject a = null;
+	GameObject auto = null;
 		
 		if(staticVars.pcVersion ==true){
 		pcVersion="PC/";
@@ -22,71 +22,71 @@ public class AddCarToStage : MonoBehaviour {
 			staticVars.inicializaPista();}
 		
 		// Prefab path is "cars/" plus optional "PC/" plus "CAR " and the selected car.
-		a  =  Instantiate(Resources.Load("cars/"+pcVersion+"CAR "+staticVars.carSelected)) as GameObject;
+		auto  =  Instantiate(Resources.Load("cars/"+pcVersion+"CAR "+staticVars.carSelected)) as GameObject;
 		
-		a.transform.position = staticVars.pista01p[2];
+		auto.transform.position = staticVars.pista01p[2];
 		
 		// Per-level start heading; levels not listed keep the prefab rotation.
 		switch(staticVars.currentLevel){
 		case 1:
-			a.transform.Rotate(0f,0f,0f);
+			auto.transform.Rotate(0f,0f,0f);
 			
 			break;
 		case 2:
-			a.transform.Rotate(0f,0f,0f);
+			auto.transform.Rotate(0f,0f,0f);
 			
 			break;
 		case 3:
-			a.transform.Rotate(0f,180f,0f);
-			a.transform.Translate(0f,1.5f,0f);
+			auto.transform.Rotate(0f,180f,0f);
+			auto.transform.Translate(0f,1.5f,0f);
 			break;
 		case 6:
-			a.transform.Rotate(0f,0f,0f);
+			auto.transform.Rotate(0f,0f,0f);
 			
 			break;
 		case 4:
-			a.transform.Rotate(0f,180f,0f);
+			auto.transform.Rotate(0f,180f,0f);
 			break;
 		case 5:
-			a.transform.Rotate(0f,170f,0f);
+			auto.transform.Rotate(0f,170f,0f);
 			break;
 		case 7:
-			a.transform.Rotate(0f,180f,0f);
+			auto.transform.Rotate(0f,180f,0f);
 			
 			break;
 		case 8:
-			a.transform.Rotate(0f,180f,0f);
+			auto.transform.Rotate(0f,180f,0f);
 			
 			break;
 		case 9:
-			a.transform.Rotate(0f,0f,0f);
+			auto.transform.Rotate(0f,0f,0f);
 			break;
 			case 12:
-			a.transform.Rotate(0f,180f,0f);
+			auto.transform.Rotate(0f,180f,0f);
 			
 			break;
 			case 10:
-			a.transform.Rotate(0f,0f,0f);
+			auto.transform.Rotate(0f,0f,0f);
 			
 			break;
 			case 11:
-			a.transform.Rotate(0f,360f,0f);
+			auto.transform.Rotate(0f,360f,0f);
 			
 			break;
 		}
 		
 		
-		carcontrol = a.GetComponentInChildren<CarControl>();
+		carcontrol = auto.GetComponentInChildren<CarControl>();
 		UniSwfControl uniswf= gameObject.GetComponent<UniSwfControl>();
 		uniswf.car =carcontrol;
 		
 		// Car control and steering limit stay off until the intro camera sweep ends.
 		carcontrol.enabled=false;
-		limiteGiroAuto limiteauto =a.GetComponentInChildren<limiteGiroAuto>();
+		limiteGiroAuto limiteauto =auto.GetComponentInChildren<limiteGiroAuto>();
 		uniswf.limiteGiro =limiteauto;
 		limiteauto.enabled=false;
 		
-		carcontrol.perdiste= gameObject.GetComponent<UniSwfControl>();
+		carcontrol.perdiste= uniswf;
 		
 		// Track length scaled against 13150; a length of 13150 gives 1, so toPosition is 0.025.
 		float largoFase = (staticVars.largoPistas[staticVars.currentLevel-1]*100f/13150f)/100f;

@@ -479,13 +479,13 @@ public class CarControl : MonoBehaviour {
 						} else {
 							if(!frenado){
 								if(velActual > 0){
-									velActual -= aceleration * staticVars.deltaTime * 60 * frenada / 1;
+									velActual -= aceleration * staticVars.deltaTime * 60 * frenada;
 								}else{
 									velActual = 0f;
 								}
 							}else{
 								if(velActual > 0){
-									velActual += aceleration * staticVars.deltaTime * 60 * frenada / 1;
+									velActual += aceleration * staticVars.deltaTime * 60 * frenada;
 								}else{
 									velActual = 0f;
 								}
@@ -969,19 +969,19 @@ public class CarControl : MonoBehaviour {
 			AnguloCameraActual = 0f;
 		}
 		
-		float anguloActual2 = lejaniaCamera.transform.rotation.eulerAngles.z;
+		float anguloLejaniaCamera = lejaniaCamera.transform.rotation.eulerAngles.z;
 		
 		// Both angles are shifted by 250 and wrapped at 360 so the comparison avoids the jump at
 		// 0. For example, -5 and 355 both become 245.
 		AnguloCameraActual += 250f;
 		AnguloCameraActual %= 360f;
 		
-		anguloActual2 += 250f;
-		anguloActual2 %= 360f;
+		anguloLejaniaCamera += 250f;
+		anguloLejaniaCamera %= 360f;
 		
-		if(AnguloCameraActual > anguloActual2 + factorLS / 2f){
+		if(AnguloCameraActual > anguloLejaniaCamera + factorLS / 2f){
 			lejaniaCamera.transform.Rotate(0f, 0f, factorLS / 2f);
-		}else if(AnguloCameraActual < anguloActual2 - factorLS / 2f){
+		}else if(AnguloCameraActual < anguloLejaniaCamera - factorLS / 2f){
 			lejaniaCamera.transform.Rotate(0f, 0f, -factorLS / 2f);
 		}
 		

@@ -277,10 +277,10 @@ public class UniSwfControl : MonoBehaviour {
 		twAux = (pumpkin.display.MovieClip)((pumpkin.display.MovieClip)goalMChijo.getChildByName("msg2")).getChildByName("twb");
 		
 		 		
-		((pumpkin.display.MovieClip)((pumpkin.display.MovieClip)goalMChijo.getChildByName("malo"))).visible = false;
-		((pumpkin.display.MovieClip)((pumpkin.display.MovieClip)goalMChijo.getChildByName("paco"))).visible = false;
+		((pumpkin.display.MovieClip)goalMChijo.getChildByName("malo")).visible = false;
+		((pumpkin.display.MovieClip)goalMChijo.getChildByName("paco")).visible = false;
 		
-		Debug.Log("HIZE FALSE ESTA WEA PO!! " + (pumpkin.display.MovieClip)goalMChijo.getChildByName("malo"));
+		Debug.Log("HIZE FALSE ESTA WEA PO!! " + goalMChijo.getChildByName("malo"));
 		
 		shareMC.addEventListener(pumpkin.events.MouseEvent.CLICK, staticVars.compartirFace);
 		
@@ -540,10 +540,10 @@ public class UniSwfControl : MonoBehaviour {
 		
 		stage.focus = goalMC;
 		
-		((pumpkin.display.MovieClip)((pumpkin.display.MovieClip)goalMChijo.getChildByName("malo"))).visible = false;
-		((pumpkin.display.MovieClip)((pumpkin.display.MovieClip)goalMChijo.getChildByName("paco"))).visible = false;
+		((pumpkin.display.MovieClip)goalMChijo.getChildByName("malo")).visible = false;
+		((pumpkin.display.MovieClip)goalMChijo.getChildByName("paco")).visible = false;
 		
-		((pumpkin.display.MovieClip)(pumpkin.display.MovieClip)goalMChijo.getChildByName("score")).getChildByName<pumpkin.text.TextField>("texto").text = staticVars.configScore(staticVars.score.ToString());
+		((pumpkin.display.MovieClip)goalMChijo.getChildByName("score")).getChildByName<pumpkin.text.TextField>("texto").text = staticVars.configScore(staticVars.score.ToString());
 		((pumpkin.display.MovieClip)goalMChijo.getChildByName("msg")).getChildByName<pumpkin.text.TextField>("texto").text = text;
 		
 		((pumpkin.display.MovieClip)goalMChijo.getChildByName("msg2")).getChildByName<pumpkin.text.TextField>("texto").text = text;
@@ -578,8 +578,8 @@ public class UniSwfControl : MonoBehaviour {
 			
 		
 			
-			((pumpkin.display.MovieClip)((pumpkin.display.MovieClip)goalMChijo.getChildByName("malo"))).visible = true;
-			((pumpkin.display.MovieClip)((pumpkin.display.MovieClip)goalMChijo.getChildByName("paco"))).visible = true;
+			((pumpkin.display.MovieClip)goalMChijo.getChildByName("malo")).visible = true;
+			((pumpkin.display.MovieClip)goalMChijo.getChildByName("paco")).visible = true;
 			
 			Debug.Log ("GANE CTM");
 			
@@ -773,8 +773,8 @@ public class UniSwfControl : MonoBehaviour {
 				timeRQ = 0;
 					
 					hudIniMostrado = true;
-					((MonoBehaviour)car).enabled = true;
-					((MonoBehaviour)limiteGiro).enabled = true;
+					car.enabled = true;
+					limiteGiro.enabled = true;
 				
 				}
 			}
@@ -841,9 +841,9 @@ public class UniSwfControl : MonoBehaviour {
 						
 						// Elapsed time is shown as minutes'seconds. For example 75 s shows as
 						// "01'15".
-						minutos = (int)(segundosQuePasanRedondeados / 60);
+						minutos = segundosQuePasanRedondeados / 60;
 
-						segundos = (int)(segundosQuePasanRedondeados % 60);
+						segundos = segundosQuePasanRedondeados % 60;
 						
 							string segundosAux;
 							
@@ -1006,9 +1006,9 @@ public class UniSwfControl : MonoBehaviour {
 							
 				if(lose)
 				{
-					((pumpkin.display.MovieClip)((pumpkin.display.MovieClip)goalMChijo.getChildByName("malo"))).visible = false;
-					((pumpkin.display.MovieClip)((pumpkin.display.MovieClip)goalMChijo.getChildByName("paco"))).visible = false;
-					((pumpkin.display.MovieClip)((pumpkin.display.MovieClip)goalMChijo.getChildByName("busted"))).visible = false;
+					((pumpkin.display.MovieClip)goalMChijo.getChildByName("malo")).visible = false;
+					((pumpkin.display.MovieClip)goalMChijo.getChildByName("paco")).visible = false;
+					((pumpkin.display.MovieClip)goalMChijo.getChildByName("busted")).visible = false;
 				}
 		
 		}
@@ -1044,7 +1044,7 @@ public class UniSwfControl : MonoBehaviour {
 				
 				staticVars.faseMenu = 4;
 				
-				PlayerPrefs.SetInt("faseMenu",(int)staticVars.faseMenu);
+				PlayerPrefs.SetInt("faseMenu",staticVars.faseMenu);
 				
 				stage.addChild(staticVars.loadingMC);
 				staticVars.enOptions = false;
@@ -1063,7 +1063,7 @@ public class UniSwfControl : MonoBehaviour {
 				
 				staticVars.faseMenu = 2;
 				
-				PlayerPrefs.SetInt("faseMenu",(int)staticVars.faseMenu);
+				PlayerPrefs.SetInt("faseMenu",staticVars.faseMenu);
 				
 				stage.addChild(staticVars.loadingMC);
 				staticVars.enOptions = false;

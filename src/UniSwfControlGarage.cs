@@ -32,10 +32,10 @@ public class UniSwfControlGarage : MonoBehaviour {
 	
 	private MovieClip stageSelectMC = null;
 	private MovieClip stageSelect_closeb = null;
-	private MovieClip[] stageSelect_stars = new MovieClip[12];
-	private MovieClip[] stageSelect_panel = new MovieClip[12];
-	private MovieClip[] stageSelect_panelb = new MovieClip[12];
-	private TextField[] stageSelect_score = new TextField[12];
+	private MovieClip[] stageSelect_stars = new MovieClip[staticVars.totalTracks];
+	private MovieClip[] stageSelect_panel = new MovieClip[staticVars.totalTracks];
+	private MovieClip[] stageSelect_panelb = new MovieClip[staticVars.totalTracks];
+	private TextField[] stageSelect_score = new TextField[staticVars.totalTracks];
 	private MovieClip shopb = null;
 	
 	private TextField costtMC = null;
@@ -219,10 +219,10 @@ public class UniSwfControlGarage : MonoBehaviour {
 	public void analizaFinal(){
 		if(PlayerPrefs.GetInt("terminado") != 1){
 			int levelsComplete = 0;
-			for(int i = 0;i < 12;i++){
+			for(int i = 0;i < staticVars.totalTracks;i++){
 				if(staticVars.scoreLevels[i] > 0) levelsComplete++;
 			}
-			if(levelsComplete == 12){
+			if(levelsComplete == staticVars.totalTracks){
 				muestraFinal();
 			}
 		}
@@ -275,7 +275,6 @@ public class UniSwfControlGarage : MonoBehaviour {
 		}else{
 			arrayCars[indexCarKit].Translate(0,30,0);
 		}
-		indexCarKit = indexCar;
 		// Each paint kit is a separate car object three slots after the previous kit. For example,
 		// base car 1 with kit 3 gives 1 + (3-1)*3 = 7.
 		indexCarKit = indexCar+((num-1)*3);
@@ -702,7 +701,7 @@ public class UniSwfControlGarage : MonoBehaviour {
 	public void readLevelsData(){
 		// A track's panel opens only when the track before it has a score above zero. Track 1 is
 		// always open.
-		for (int i = 0; i < 12; i++) {
+		for (int i = 0; i < staticVars.totalTracks; i++) {
 			stageSelect_panel[i] = stageSelectMC.getChildByName<MovieClip>("panel"+(i+1));
 			stageSelect_panelb[i] = stageSelectMC.getChildByName<MovieClip>("panelb"+(i+1));
 			stageSelect_score[i] = stageSelectMC.getChildByName<TextField>("hiscore"+(i+1));

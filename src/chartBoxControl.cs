@@ -57,8 +57,8 @@ public class chartBoxControl : MonoBehaviour {
 			GameObject.Find("camara2DMenu").GetComponent<UniSwfControlGarage>().seteaCash();
 			Debug.Log(string.Format("didCompleteRewardedVideo: reward {0} at location {1}",
 	                        reward, location));
-			int l=(int)(System.DateTime.UtcNow.Subtract(new System.DateTime(1970, 1, 1))).TotalSeconds;
-			PlayerPrefs.SetInt("earnStar",l);
+			int unixTimestamp=(int)(System.DateTime.UtcNow.Subtract(new System.DateTime(1970, 1, 1))).TotalSeconds;
+			PlayerPrefs.SetInt("earnStar",unixTimestamp);
 			if(shop!=null){ 
 				shop.readData();
 			}
@@ -71,8 +71,6 @@ public class chartBoxControl : MonoBehaviour {
 	}
 	
 	public void unlockWhitVideo(int id,UniSwfControlGarage garage=null,shopContainer shop=null){
-		this.shop=null;
-		this.garage=null;
 		this.shop=shop;
 		this.garage=garage;
 		

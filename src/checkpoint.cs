@@ -4,7 +4,7 @@ public class checkpoint : MonoBehaviour {
 	private UniSwfControl swfControl;
 	// Use this for initialization
 	void Start () {
-		swfControl=GameObject.Find ("camara2D").GetComponent<UniSwfControl>();;
+		swfControl=GameObject.Find ("camara2D").GetComponent<UniSwfControl>();
 	}
 	
 	void OnTriggerEnter(Collider collider){

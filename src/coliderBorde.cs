@@ -198,17 +198,17 @@ public class coliderBorde : MonoBehaviour {
 		
 		else if(collider.tag == "barrera" && !enChoque){
 			// The barrier trigger is a child; the colisionBarreras script sits on its parent.
-			colisionBarreras control = collider.GetComponent<Transform>().parent.GetComponent<colisionBarreras>();
+			colisionBarreras barrera = collider.GetComponent<Transform>().parent.GetComponent<colisionBarreras>();
 			
-			if(control.carril >= 0)
+			if(barrera.carril >= 0)
 			{
-				tipoChoqueBarrera = control.tipo;
+				tipoChoqueBarrera = barrera.tipo;
 				
 				// Setting carril to -99 marks the barrier as used, so the carril >= 0 check stops
 				// it firing a second time.
-				control.carril = -99;
+				barrera.carril = -99;
 				enChoque = true;
-				chocaAuto(control);
+				chocaAuto(barrera);
 			}
 		}
 	}

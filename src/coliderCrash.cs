@@ -181,15 +181,15 @@ public class coliderCrash : MonoBehaviour {
 	void OnTriggerStay(Collider collider)
 	{
 		if(collider.tag == "zonaBarrera"){
-			colisionBarreras control = collider.GetComponent<colisionBarreras>();
+			colisionBarreras barrera = collider.GetComponent<colisionBarreras>();
 
 			// Tells the rival whether the barrier zone it is in shares its lane.
-			if(this.control.carril == control.carril){
-				this.control.enZonaBarrera = true;
-				this.control.carrilZonaBarrera = control.carril;				
+			if(control.carril == barrera.carril){
+				control.enZonaBarrera = true;
+				control.carrilZonaBarrera = barrera.carril;				
 			}else{
-				this.control.enZonaBarrera = false;
-				this.control.carrilZonaBarrera = control.carril;
+				control.enZonaBarrera = false;
+				control.carrilZonaBarrera = barrera.carril;
 			}
 					
 		}

@@ -68,7 +68,7 @@ public class keyDown : MonoBehaviour {
 	private void moreGames(){
 		Application.OpenURL("https://play.google.com/store/apps/developer?id=Welronor+Media");
 		if (GoogleAnalytics.instance) {
-			GoogleAnalytics.instance.LogScreen((string)staticVars.gameName+"/exit panel more games button");    		
+			GoogleAnalytics.instance.LogScreen(staticVars.gameName+"/exit panel more games button");    		
 		}
 	}
 	

@@ -155,26 +155,26 @@ public class optionsContainer{
 		stage.addChild(tutorialMC);
 		tutorialMC.gotoAndStop(1);
 
-		MovieClip tuto1 = ((MovieClip)tutorialMC.getChildByName ("nextb"));
-		tuto1.removeEventListener(MouseEvent.CLICK, tutoNextClick);
-		tuto1.addEventListener(MouseEvent.CLICK, tutoNextClick);
-		tuto1.visible = false;
+		MovieClip nextb = ((MovieClip)tutorialMC.getChildByName ("nextb"));
+		nextb.removeEventListener(MouseEvent.CLICK, tutoNextClick);
+		nextb.addEventListener(MouseEvent.CLICK, tutoNextClick);
+		nextb.visible = false;
 
-		MovieClip tuto2 = ((MovieClip)tutorialMC.getChildByName ("moreb"));
-		tuto2.removeEventListener(MouseEvent.CLICK, tutoMoreClick);
-		tuto2.addEventListener(MouseEvent.CLICK, tutoMoreClick);
+		MovieClip moreb = ((MovieClip)tutorialMC.getChildByName ("moreb"));
+		moreb.removeEventListener(MouseEvent.CLICK, tutoMoreClick);
+		moreb.addEventListener(MouseEvent.CLICK, tutoMoreClick);
 
-		MovieClip tuto3 = ((MovieClip)tutorialMC.getChildByName ("closeb"));
-		tuto3.removeEventListener(MouseEvent.CLICK, tutoCloseClick);
-		tuto3.addEventListener(MouseEvent.CLICK, tutoCloseClick);
+		MovieClip closeb = ((MovieClip)tutorialMC.getChildByName ("closeb"));
+		closeb.removeEventListener(MouseEvent.CLICK, tutoCloseClick);
+		closeb.addEventListener(MouseEvent.CLICK, tutoCloseClick);
 
-		MovieClip tuto4 = ((MovieClip)tutorialMC.getChildByName ("izqb"));
-		tuto4.removeEventListener(MouseEvent.CLICK, tutoIzqClick);
-		tuto4.addEventListener(MouseEvent.CLICK, tutoIzqClick);
+		MovieClip izqb = ((MovieClip)tutorialMC.getChildByName ("izqb"));
+		izqb.removeEventListener(MouseEvent.CLICK, tutoIzqClick);
+		izqb.addEventListener(MouseEvent.CLICK, tutoIzqClick);
 
-		MovieClip tuto5 = ((MovieClip)tutorialMC.getChildByName ("derb"));
-		tuto5.removeEventListener(MouseEvent.CLICK, tutoDerClick);
-		tuto5.addEventListener(MouseEvent.CLICK, tutoDerClick);
+		MovieClip derb = ((MovieClip)tutorialMC.getChildByName ("derb"));
+		derb.removeEventListener(MouseEvent.CLICK, tutoDerClick);
+		derb.addEventListener(MouseEvent.CLICK, tutoDerClick);
 
 	}
 	private void tutoIzqClick(CEvent e){
