@@ -1,4 +1,4 @@
-// The menu jobs, run from the host as a user would.
+// The menus, run from the host as a user would.
 using System.Linq;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// The race jobs, from the garage through the host's track scenes and car prefabs.
+// Races, from the garage through the host's track scenes and car prefabs.
 using System.Linq;
 using UnityEngine;
 using Xunit;
