@@ -261,8 +261,11 @@ public static partial class staticVars {
 	
 	public static void entrarFacebook(Dictionary<string, object> parameters){
 		FacebookAndroid.showFacebookShareDialog(parameters);
+		FacebookManager.dialogFailedEvent -= FacebookManager_dialogFailedEvent;
 		FacebookManager.dialogFailedEvent += FacebookManager_dialogFailedEvent;
+		FacebookManager.shareDialogFailedEvent -= FacebookManager_shareDialogFailedEvent;
 		FacebookManager.shareDialogFailedEvent += FacebookManager_shareDialogFailedEvent;
+		FacebookManager.shareDialogSucceededEvent -= FacebookManager_shareDialogSucceededEvent;
 		FacebookManager.shareDialogSucceededEvent += FacebookManager_shareDialogSucceededEvent;
 	}
 	
@@ -349,6 +352,7 @@ public static partial class staticVars {
 	
 	public static void compartirTwitter(CEvent e){
 		if(!pcVersion){
+			twitterButton.removeEventListener(MouseEvent.CLICK, compartirTwitter);
 			Debug.Log ("-UNITY EENTRE EN COMPARTIR PO!!! -");
 		
 			pathToImage = Application.persistentDataPath+"/Assets/jpgs/b01.jpg";
@@ -401,7 +405,9 @@ public static partial class staticVars {
 	public static void entrarTwitter(string str, byte[] bytes){
 		
 		TwitterAndroid.postStatusUpdate(str);
+		TwitterManager.requestDidFailEvent -= TwitterManager_requestDidFailEvent;
 		TwitterManager.requestDidFailEvent += TwitterManager_requestDidFailEvent;
+		TwitterManager.requestDidFinishEvent -= TwitterManager_requestDidFinishEvent;
 		TwitterManager.requestDidFinishEvent += TwitterManager_requestDidFinishEvent;
 		
 		

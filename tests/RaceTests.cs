@@ -404,14 +404,18 @@ public class RaceTests : Race
 		int share = log.FindIndex(l => l.StartsWith("Facebook share:"));
 		Assert.True(login >= 0 && share > login, "login first, then the share");
 		Assert.Contains("with 00037127 points and got 1 stars", log[share]);
-		Do("click msg/faceb", "frames 3");
-		Assert.Equal(2, log.Count(l => l.StartsWith("Facebook share:")));
+		Do("click msg/faceb", "frames 3", "click msg/faceb", "frames 3");
+		Assert.Equal(3, log.Count(l => l.StartsWith("Facebook share:")));
 		Assert.Equal(1, log.Count(l => l == "Facebook: session opened"));
 		Do("click msg/twb", "frames 3");
 		int tweet = log.FindIndex(l => l.StartsWith("Twitter status:"));
 		int twitterLogin = log.IndexOf("-UNITY LOGUEADO EN TWITTEER!!");
 		Assert.True(twitterLogin >= 0 && tweet > twitterLogin, "login first, then the tweet");
 		Assert.Contains("just got 00037127 points and 1 stars", log[tweet]);
+		Do("click msg/twb", "frames 3", "click msg/twb", "frames 3");
+		Assert.Equal(3, log.Count(l => l.StartsWith("Twitter status:")));
+		Assert.Equal(3, log.Count(l => l == "-UNITY YA POESTEE!!! EN TWITTEER!!"));
+		Assert.Equal(1, log.Count(l => l == "-UNITY LOGUEADO EN TWITTEER!!"));
 		NoErrors();
 	}
 
