@@ -548,12 +548,19 @@ public class UniSwfControlGarage : MonoBehaviour {
 		if(GoogleAnalytics.instance){GoogleAnalytics.instance.LogScreen(staticVars.gameName + "/Garage start Track select was Track number "+indexPista);}
 	}
 	
+	/// <summary>
+	/// The car shown: indexCarKit, or indexCar while it is still -1 after iniSelector alone.
+	/// </summary>
+	private int autoMostrado(){
+		if(indexCarKit == -1){
+			return indexCar;
+		}
+		return indexCarKit;
+	}
+	
 	private void unlockAuto(CEvent e){
 		botonClick.Play();
-		int pos = indexCarKit;
-		if(indexCarKit == -1){
-			pos = indexCar;
-		}
+		int pos = autoMostrado();
 		
 		// Cars 3, 4 and 5 can never be bought with coins. They open only through the "carUnlocked"
 		// key, or through a video once the matching base car (pos minus 3) has been created.
@@ -574,12 +581,8 @@ public class UniSwfControlGarage : MonoBehaviour {
 		candadoMC.gotoAndStop("fin");
 		visibleCandado(false);
 		playbMC.visible = true;
-		// The unlock is applied to the car shown: indexCarKit, or indexCar while it is still -1
-		// after iniSelector alone.
-		int pos = indexCarKit;
-		if(indexCarKit == -1){
-			pos = indexCar;
-		}
+		// The unlock is applied to the car shown.
+		int pos = autoMostrado();
 		staticVars.autos[pos].setUnlock();
 		seteaParametros(pos);
 		seteaCash();
@@ -802,10 +805,7 @@ public class UniSwfControlGarage : MonoBehaviour {
 			}else{
 				// The stat bars play from frame 1 and stop when their frame equals the shown car's
 				// stat value. The editing lock is released once all numStats bars have counted in.
-				int pos = indexCarKit;
-				if(indexCarKit == -1){
-					pos = indexCar;
-				}
+				int pos = autoMostrado();
 				if(handlingMC.getCurrentFrame() == staticVars.autos[pos].getHandling() && handlingMC.isPlaying) stopHandling();
 				if(driftingMC.getCurrentFrame() == staticVars.autos[pos].getDrifting() && driftingMC.isPlaying) stopDrifting();
 				if(accelerationMC.getCurrentFrame() == staticVars.autos[pos].getAcceleration() && accelerationMC.isPlaying) stopAcceleration();
