@@ -18,9 +18,9 @@ public static partial class Scenes
 		return o;
 	}
 
-	static AudioSource Sound(string name, GameObject parent = null)
+	static AudioSource Sound(string name)
 	{
-		return Obj(name, parent).AddComponent<AudioSource>();
+		return Part<AudioSource>(name, null);
 	}
 
 	static void Loader()

@@ -9,7 +9,7 @@ namespace UnityEngine
         static float scale = 1f;
 
         public static float deltaTime { get; private set; }
-        public static float smoothDeltaTime { get; private set; }
+        public static float smoothDeltaTime { get { return deltaTime; } }
         public static float time { get; private set; }
 
         public static float timeScale { get { return scale; } set { scale = value; } }
@@ -19,7 +19,6 @@ namespace UnityEngine
         internal static void Advance()
         {
             deltaTime = Engine.frameTime * scale;
-            smoothDeltaTime = deltaTime;
             time += deltaTime;
         }
 
@@ -28,7 +27,6 @@ namespace UnityEngine
             scale = 1f;
             time = 0f;
             deltaTime = Engine.frameTime;
-            smoothDeltaTime = Engine.frameTime;
         }
     }
 
